@@ -1,0 +1,81 @@
+using Common.Business.Lohn.Data.Contract;
+using Common.Business.Lohn.Data.Contract.Models;
+using Common.Business.Lohn.Data.Provider.Contract;
+using Common.Business.Lohn.Mapper.Merge.Constants;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
+{
+    internal class PersonalMapper<T> : PersonalToModelsMapper<T> where T : IEnumerable<MergeModel>
+    {
+        private Personal _extern;
+        private Personal _intern;
+        private KundeMapper<IEnumerable<MergeModel>> _kundeMapper;
+
+        internal PersonalMapper(Personal personalExtern, Personal personalIntern, IPersonalXsdDataProvider personalXsdDataProvider) : base(null, personalXsdDataProvider)
+        {
+            _extern = personalExtern;
+            _intern = personalIntern;
+
+            if (_extern == null)
+            {
+                _extern = new Personal();
+            }
+
+            if (_intern == null)
+            {
+                _intern = new Personal();
+            }
+
+            _kundeMapper = new KundeMapper<IEnumerable<MergeModel>>(ModelId, _extern.Kunde, _intern.Kunde, personalXsdDataProvider);
+        }
+
+        protected override string PersonalPropertyName => "Personal";
+
+        public override T Map()
+        {
+            var models = MapLazy().ToList();
+            models.AddRange(_kundeMapper.Map());
+
+            foreach (var model in models)
+            {
+                if (string.IsNullOrWhiteSpace(model.ImportName))
+                {
+                    if (model.Type == typeof(Boolean))
+                    {
+                        model.ValueIntern = false;
+                        model.ValueUse = false;
+                    }
+                    else
+                    {
+                        model.ValueIntern = null;
+                        model.ValueUse = null;
+                    }
+
+                    model.IsValueUseReadOnly = true;
+                    model.IsNotAccept = true;
+                    model.IsNotAcceptReadOnly = true;
+                    model.IsMergeable = false;
+                }
+
+                model.GroupLabel = Groups.GetLabel(model.GroupId);
+
+                if (model.GroupOrder == -1)
+                {
+                    model.GroupOrder = Groups.GetOrder(model.GroupId);
+                }
+
+                if (!string.IsNullOrWhiteSpace(model.GroupLabel) && model.Order == -1 && !string.IsNullOrWhiteSpace(model.Name))
+                {
+                    model.Order = Orders.GetOrder(model.GroupId, model.Name);
+                }
+            }
+
+            return (T)new List<MergeModel>(models.OrderBy(p => p.GroupOrder).ThenBy(p => p.Order)).AsEnumerable();
+        }
+
+        public override T MapLazy() => (T)new List<MergeModel>().AsEnumerable();
+    }
+}

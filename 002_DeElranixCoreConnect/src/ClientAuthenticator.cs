@@ -1,0 +1,11 @@
+/*
+ * Supplies the user name and password that are sent as form parts.
+ */
+namespace De.Elranix.Core.Connect
+{
+    public interface ClientAuthenticator
+    {
+        string UserName { get; }
+        string Password { get; }
+    }
+}
