@@ -173,7 +173,7 @@ namespace De.Elranix.Core.Connect.Transfer
       ResponseStatus responseStatus = GetResponseStatus(webResponse);
       String responseContent = GetResponseContent(webResponse);
       log.Trace("Zurueckgelieferter Inhalt: " + responseContent);
-      if (responseStatus == ResponseStatus.OK)
+      if (responseStatus == ResponseStatus.Ok)
       {
         String entryStamp = webResponse.Headers.Get(HttpsTransferConstants.RESPONSE_ENTRY_STAMP);
         if (entryStamp == null)
@@ -263,7 +263,7 @@ namespace De.Elranix.Core.Connect.Transfer
       ResponseToProtocolRequest response;
       ResponseStatus responseStatus = GetResponseStatus(webResponse);
       String responseContent = GetResponseContent(webResponse);
-      if (responseStatus == ResponseStatus.OK)
+      if (responseStatus == ResponseStatus.Ok)
       {
         DatMLResDocument datML = new DatMLResDocument();
         datML.SetContent(responseContent);
@@ -326,7 +326,7 @@ namespace De.Elranix.Core.Connect.Transfer
     {
       ResponseToSurveyDefinitionRequest response;
       ResponseStatus responseStatus = GetResponseStatus(webResponse);
-      if (responseStatus == ResponseStatus.OK)
+      if (responseStatus == ResponseStatus.Ok)
       {
         String sdfDatML = null;
         String resourceID = webResponse.Headers.Get(HttpsTransferConstants.RESPONSE_RESOURCE_ID);
@@ -397,7 +397,7 @@ namespace De.Elranix.Core.Connect.Transfer
       ResponseToPingRequest response;
       ResponseStatus responseStatus = GetResponseStatus(webResponse);
       String responseContent = GetResponseContent(webResponse);
-      if (responseStatus == ResponseStatus.OK)
+      if (responseStatus == ResponseStatus.Ok)
       {
         response = new ResponseToPingRequest(responseStatus, null);
       }
@@ -485,7 +485,7 @@ namespace De.Elranix.Core.Connect.Transfer
       ResponseStatus responseStatus = GetResponseStatus(webResponse);
       String responseContent = GetResponseContent(webResponse);
       log.Trace("Zurueckgelieferter Inhalt: " + responseContent);
-      if (responseStatus == ResponseStatus.OK)
+      if (responseStatus == ResponseStatus.Ok)
       {
         DatMLResDocument datML = null;
         if (responseContent != null && responseContent.Length > 0)

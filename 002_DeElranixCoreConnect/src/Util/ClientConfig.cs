@@ -259,7 +259,7 @@ namespace De.Elranix.Core.Connect.Util
                     property = property.ToLower();
                     if ("deflate".Equals(property))
                     {
-                        compression = CompressionType.GZip;
+                        compression = CompressionType.Deflate;
                     }
                     else if ("gzip".Equals(property))
                     {

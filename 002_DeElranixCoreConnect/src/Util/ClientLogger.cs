@@ -18,7 +18,7 @@ namespace De.Elranix.Core.Connect.Util
     static ClientLogger()
     {
       level = ClientConfig.LogLevel;
-      if (level != LoggerLevel.None)
+      if (level != LoggerLevel.Off)
       {
         string file = ClientConfig.LogFile;
         // A null or empty file name, or CONSOLE in any letter case, leaves fileWriter null, so
