@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using System.Linq;
+using Common.Business.Lohn.Data.Contract;
+using Common.Business.Lohn.Data.Contract.Models;
+using Common.Business.Lohn.Data.Extension;
+using Common.Business.Lohn.Data.Provider.Contract;
+using Common.Business.Lohn.Mapper.Merge.Constants;
+
+namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
+{
+    /// <summary>
+    /// Mappt den Urlaub des Lohnkontos auf Vergleichsmodelle.
+    /// </summary>
+    internal class UrlaubMapper<T> : PersonalToModelsMapper<T>
+        where T : IEnumerable<MergeModel>
+    {
+        private PersonalKundeMandantArbeitnehmerLohnkontoUrlaub _extern;
+        private PersonalKundeMandantArbeitnehmerLohnkontoUrlaub _intern;
+
+        internal UrlaubMapper(string modelId,
+            PersonalKundeMandantArbeitnehmerLohnkontoUrlaub urlaubExtern,
+            PersonalKundeMandantArbeitnehmerLohnkontoUrlaub urlaubIntern,
+            IPersonalXsdDataProvider personalXsdDataProvider)
+            : base(modelId, personalXsdDataProvider)
+        {
+            _extern = urlaubExtern;
+            _intern = urlaubIntern;
+
+            if (_extern == null)
+                _extern = new PersonalKundeMandantArbeitnehmerLohnkontoUrlaub();
+
+            if (_intern == null)
+                _intern = new PersonalKundeMandantArbeitnehmerLohnkontoUrlaub();
+        }
+
+        protected override string PersonalPropertyName => "Urlaub";
+
+        public override T Map()
+        {
+            return MapLazy();
+        }
+
+        public override T MapLazy()
+        {
+            var result = new List<MergeModel>();
+
+            result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Urlaubsanspruch)}", nameof(_extern.Urlaubsanspruch),
+                "UrlAnsprJahr", typeof(decimal), Groups.Beschaeftigung,
+                "Urlaubsanspruch", _extern.Urlaubsanspruch.ToObject(_extern.UrlaubsanspruchSpecified),
+                _intern.Urlaubsanspruch.ToObject(_intern.UrlaubsanspruchSpecified),
+                PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Urlaubsanspruch))));
+
+            result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Sonderurlaub)}", nameof(_extern.Sonderurlaub),
+                "Sonderturlaub", typeof(decimal), Groups.Beschaeftigung,
+                "Sonderurlaub", _extern.Sonderurlaub.ToObject(_extern.SonderurlaubSpecified),
+                _intern.Sonderurlaub.ToObject(_intern.SonderurlaubSpecified),
+                PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Sonderurlaub))));
+
+            return (T)result.AsEnumerable();
+        }
+    }
+}
