@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -63,13 +62,13 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Arbeitnehmernummer)}", nameof(_extern.Arbeitnehmernummer),
-                "Arbeitnehmernummer", typeof(string), Groups.Persoenlich,
+                "Arbeitnehmernummer", typeof(string), 1,
                 "Arbeitnehmernummer", _extern.Arbeitnehmernummer,
                 _intern.Arbeitnehmernummer,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Arbeitnehmernummer))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.VwlAgAnteil)}", nameof(_extern.VwlAgAnteil),
-                "VwlAgAnteil", typeof(decimal), Groups.Beschaeftigung,
+                "VwlAgAnteil", typeof(decimal), 2,
                 "VWL-Anteil des Arbeitgebers", _extern.VwlAgAnteil.ToObject(_extern.VwlAgAnteilSpecified),
                 _intern.VwlAgAnteil.ToObject(_intern.VwlAgAnteilSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.VwlAgAnteil))));

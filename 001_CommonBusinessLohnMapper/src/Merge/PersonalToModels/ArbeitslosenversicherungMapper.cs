@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,7 +44,7 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.AvSchluessel)}", nameof(_extern.AvSchluessel),
-                "AVSchl", typeof(AvSchluesselSType), Groups.Sozialversicherung,
+                "AVSchl", typeof(AvSchluesselSType), 7,
                 "Beitragsgruppe Arbeitslosenversicherung", GetEnumerationText(nameof(_extern.AvSchluessel), _extern.AvSchluessel.ToValue(_extern.AvSchluesselSpecified)),
                 GetEnumerationText(nameof(_intern.AvSchluessel), _intern.AvSchluessel.ToValue(_intern.AvSchluesselSpecified)),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.AvSchluessel))));

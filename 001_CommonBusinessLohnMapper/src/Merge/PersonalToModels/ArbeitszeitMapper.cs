@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,7 +44,7 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Wochenarbeitszeit)}", nameof(_extern.Wochenarbeitszeit),
-                "Wochenarbeitszeit", typeof(decimal), Groups.Beschaeftigung,
+                "Wochenarbeitszeit", typeof(decimal), 2,
                 "Wöchentliche Arbeitszeit", _extern.Wochenarbeitszeit.ToObject(_extern.WochenarbeitszeitSpecified),
                 _intern.Wochenarbeitszeit.ToObject(_intern.WochenarbeitszeitSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Wochenarbeitszeit))));

@@ -3,7 +3,6 @@ using System.Linq;
 using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -44,13 +43,13 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.Kostenstelle", "Kostenstelle",
-                "Kostenstelle", typeof(string), Groups.Kostenrechnung,
+                "Kostenstelle", typeof(string), 11,
                 "Kostenstelle", _extern.Kostenstellenummer,
                 _intern.Kostenstellenummer,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Kostenstellenummer))));
 
             result.Add(new MergeModel($"{ModelId}.Kostentraeger", "Kostentraeger",
-                "Kostentraeger", typeof(string), Groups.Kostenrechnung,
+                "Kostentraeger", typeof(string), 11,
                 "Kostenträger", _extern.Kostentraegernummer,
                 _intern.Kostentraegernummer,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Kostentraegernummer))));

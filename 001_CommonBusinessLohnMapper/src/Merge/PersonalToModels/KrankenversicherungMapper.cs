@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,19 +44,19 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.KvPrvGesamtbeitrag)}", nameof(_extern.KvPrvGesamtbeitrag),
-                "FrwKVBeitrag", typeof(decimal), Groups.Sozialversicherung,
+                "FrwKVBeitrag", typeof(decimal), 7,
                 "Beitrag zur privaten Krankenversicherung", _extern.KvPrvGesamtbeitrag.ToObject(_extern.KvPrvGesamtbeitragSpecified),
                 _intern.KvPrvGesamtbeitrag.ToObject(_intern.KvPrvGesamtbeitragSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.KvPrvGesamtbeitrag))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Basisabsicherung)}", $"{PersonalPropertyName}.{nameof(_extern.Basisabsicherung)}",
-                "ANPrivKV", typeof(decimal), Groups.Sozialversicherung,
+                "ANPrivKV", typeof(decimal), 7,
                 "Basisabsicherung der Krankenversicherung", _extern.Basisabsicherung.ToObject(_extern.BasisabsicherungSpecified),
                 _intern.Basisabsicherung.ToObject(_intern.BasisabsicherungSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Basisabsicherung))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.KvSchluessel)}", nameof(_extern.KvSchluessel),
-                "KVSchl", typeof(KvSchluesselSType), Groups.Sozialversicherung,
+                "KVSchl", typeof(KvSchluesselSType), 7,
                 "Beitragsgruppe Krankenversicherung", GetEnumerationText(nameof(_extern.KvSchluessel), _extern.KvSchluessel.ToValue(_extern.KvSchluesselSpecified)),
                 GetEnumerationText(nameof(_intern.KvSchluessel), _intern.KvSchluessel.ToValue(_intern.KvSchluesselSpecified)),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.KvSchluessel))));

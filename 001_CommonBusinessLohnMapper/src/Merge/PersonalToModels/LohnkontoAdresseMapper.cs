@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,31 +44,31 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.StrasseHausnummer)}", nameof(_extern.StrasseHausnummer),
-                "Strasse", typeof(string), Groups.Anschrift,
+                "Strasse", typeof(string), 3,
                 "Straße und Hausnummer", _extern.StrasseHausnummer,
                 _intern.StrasseHausnummer,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.StrasseHausnummer))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Adresszusatz)}", nameof(_extern.Adresszusatz),
-                "Adresszusatz", typeof(string), Groups.Anschrift,
+                "Adresszusatz", typeof(string), 3,
                 "Adresszusatz", _extern.Adresszusatz,
                 _intern.Adresszusatz,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Adresszusatz))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Postleitzahl)}", nameof(_extern.Postleitzahl),
-                "PLZ", typeof(string), Groups.Anschrift,
+                "PLZ", typeof(string), 3,
                 "Postleitzahl", _extern.Postleitzahl,
                 _intern.Postleitzahl,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Postleitzahl))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Ort)}", nameof(_extern.Ort),
-                "Ort", typeof(string), Groups.Anschrift,
+                "Ort", typeof(string), 3,
                 "Ort", _extern.Ort,
                 _intern.Ort,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Ort))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Land)}", nameof(_extern.Land),
-                "Land", typeof(string), Groups.Anschrift,
+                "Land", typeof(string), 3,
                 "Land", _extern.Land.ToValue(_extern.LandSpecified),
                 _intern.Land.ToValue(_intern.LandSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Land))));

@@ -3,7 +3,6 @@ using System.Linq;
 using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -44,31 +43,31 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Bankleitzahl)}", nameof(_extern.Bankleitzahl),
-                "BLZ", typeof(string), Groups.Auszahlung,
+                "BLZ", typeof(string), 4,
                 "Bankleitzahl", _extern.Bankleitzahl,
                 _intern.Bankleitzahl,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Bankleitzahl))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Kontonummer)}", nameof(_extern.Kontonummer),
-                "Kontonummer", typeof(string), Groups.Auszahlung,
+                "Kontonummer", typeof(string), 4,
                 "Kontonummer", _extern.Kontonummer,
                 _intern.Kontonummer,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Kontonummer))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Iban)}", nameof(_extern.Iban),
-                "IBAN", typeof(string), Groups.Auszahlung,
+                "IBAN", typeof(string), 4,
                 "IBAN", _extern.Iban,
                 _intern.Iban,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Iban))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Bic)}", nameof(_extern.Bic),
-                "BIC", typeof(string), Groups.Auszahlung,
+                "BIC", typeof(string), 4,
                 "BIC", _extern.Bic,
                 _intern.Bic,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Bic))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Kontoinhaber)}", nameof(_extern.Kontoinhaber),
-                "Kontoinhaber", typeof(string), Groups.Auszahlung,
+                "Kontoinhaber", typeof(string), 4,
                 "Kontoinhaber", _extern.Kontoinhaber,
                 _intern.Kontoinhaber,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Kontoinhaber))));

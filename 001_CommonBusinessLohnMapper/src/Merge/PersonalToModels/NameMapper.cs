@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,31 +44,31 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Vorname)}", nameof(_extern.Vorname),
-                "Vorname", typeof(string), Groups.Persoenlich,
+                "Vorname", typeof(string), 1,
                 "Vorname", _extern.Vorname,
                 _intern.Vorname,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Vorname))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Familienname)}", nameof(_extern.Familienname),
-                "Name", typeof(string), Groups.Persoenlich,
+                "Name", typeof(string), 1,
                 "Familienname", _extern.Familienname,
                 _intern.Familienname,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Familienname))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Namenszusatz)}", nameof(_extern.Namenszusatz),
-                "Zusatz", typeof(string), Groups.Persoenlich,
+                "Zusatz", typeof(string), 1,
                 "Namenszusatz", _extern.Namenszusatz.ToValue(_extern.NamenszusatzSpecified),
                 _intern.Namenszusatz.ToValue(_intern.NamenszusatzSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Namenszusatz))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Vorsatzwort)}", nameof(_extern.Vorsatzwort),
-                "Vorsatz", typeof(string), Groups.Persoenlich,
+                "Vorsatz", typeof(string), 1,
                 "Vorsatzwort", _extern.Vorsatzwort.ToValue(_extern.VorsatzwortSpecified),
                 _intern.Vorsatzwort.ToValue(_intern.VorsatzwortSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Vorsatzwort))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Titel)}", nameof(_extern.Titel),
-                "Titel", typeof(string), Groups.Persoenlich,
+                "Titel", typeof(string), 1,
                 "Titel", _extern.Titel,
                 _intern.Titel,
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Titel))));

@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,25 +44,25 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.PvPrvGesamtbeitrag)}", nameof(_extern.PvPrvGesamtbeitrag),
-                "FrwPVBeitrag", typeof(decimal), Groups.Sozialversicherung,
+                "FrwPVBeitrag", typeof(decimal), 7,
                 "Beitrag zur privaten Pflegeversicherung", _extern.PvPrvGesamtbeitrag.ToObject(_extern.PvPrvGesamtbeitragSpecified),
                 _intern.PvPrvGesamtbeitrag.ToObject(_intern.PvPrvGesamtbeitragSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.PvPrvGesamtbeitrag))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Basisabsicherung)}", $"{PersonalPropertyName}.{nameof(_extern.Basisabsicherung)}",
-                "ANPrivPV", typeof(decimal), Groups.Sozialversicherung,
+                "ANPrivPV", typeof(decimal), 7,
                 "Basisabsicherung der Pflegeversicherung", _extern.Basisabsicherung.ToObject(_extern.BasisabsicherungSpecified),
                 _intern.Basisabsicherung.ToObject(_intern.BasisabsicherungSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Basisabsicherung))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Elterneigenschaft)}", nameof(_extern.Elterneigenschaft),
-                "PVZuschlKinderlosBefr", typeof(bool), Groups.Sozialversicherung,
+                "PVZuschlKinderlosBefr", typeof(bool), 7,
                 "Elterneigenschaft", _extern.Elterneigenschaft.ToObject(_extern.ElterneigenschaftSpecified),
                 _intern.Elterneigenschaft.ToObject(_intern.ElterneigenschaftSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Elterneigenschaft))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.PvSchluessel)}", nameof(_extern.PvSchluessel),
-                "PVSchl", typeof(PvSchluesselSType), Groups.Sozialversicherung,
+                "PVSchl", typeof(PvSchluesselSType), 7,
                 "Beitragsgruppe Pflegeversicherung", GetEnumerationText(nameof(_extern.PvSchluessel), _extern.PvSchluessel.ToValue(_extern.PvSchluesselSpecified)),
                 GetEnumerationText(nameof(_intern.PvSchluessel), _intern.PvSchluessel.ToValue(_intern.PvSchluesselSpecified)),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.PvSchluessel))));

@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,13 +44,13 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.RvSchluessel)}", nameof(_extern.RvSchluessel),
-                "RVSchl", typeof(RvSchluesselSType), Groups.Sozialversicherung,
+                "RVSchl", typeof(RvSchluesselSType), 7,
                 "Beitragsgruppe Rentenversicherung", GetEnumerationText(nameof(_extern.RvSchluessel), _extern.RvSchluessel.ToValue(_extern.RvSchluesselSpecified)),
                 GetEnumerationText(nameof(_intern.RvSchluessel), _intern.RvSchluessel.ToValue(_intern.RvSchluesselSpecified)),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.RvSchluessel))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.RvFrwZusatzzahlung)}", nameof(_extern.RvFrwZusatzzahlung),
-                "HVBeitrag", typeof(decimal), Groups.Sozialversicherung,
+                "HVBeitrag", typeof(decimal), 7,
                 "Freiwillige Zusatzzahlung zur Rentenversicherung", _extern.RvFrwZusatzzahlung.ToObject(_extern.RvFrwZusatzzahlungSpecified),
                 _intern.RvFrwZusatzzahlung.ToObject(_intern.RvFrwZusatzzahlungSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.RvFrwZusatzzahlung))));

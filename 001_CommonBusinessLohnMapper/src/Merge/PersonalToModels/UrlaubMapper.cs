@@ -4,7 +4,6 @@ using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Contract.Models;
 using Common.Business.Lohn.Data.Extension;
 using Common.Business.Lohn.Data.Provider.Contract;
-using Common.Business.Lohn.Mapper.Merge.Constants;
 
 namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
 {
@@ -45,13 +44,13 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             var result = new List<MergeModel>();
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Urlaubsanspruch)}", nameof(_extern.Urlaubsanspruch),
-                "UrlAnsprJahr", typeof(decimal), Groups.Beschaeftigung,
+                "UrlAnsprJahr", typeof(decimal), 2,
                 "Urlaubsanspruch", _extern.Urlaubsanspruch.ToObject(_extern.UrlaubsanspruchSpecified),
                 _intern.Urlaubsanspruch.ToObject(_intern.UrlaubsanspruchSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Urlaubsanspruch))));
 
             result.Add(new MergeModel($"{ModelId}.{nameof(_extern.Sonderurlaub)}", nameof(_extern.Sonderurlaub),
-                "Sonderturlaub", typeof(decimal), Groups.Beschaeftigung,
+                "Sonderturlaub", typeof(decimal), 2,
                 "Sonderurlaub", _extern.Sonderurlaub.ToObject(_extern.SonderurlaubSpecified),
                 _intern.Sonderurlaub.ToObject(_intern.SonderurlaubSpecified),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName, nameof(_extern.Sonderurlaub))));
