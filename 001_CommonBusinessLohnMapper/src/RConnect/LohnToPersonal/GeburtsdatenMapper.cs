@@ -54,7 +54,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
             verify.Geburtsort = PersonalVersion.Daten("GebOrt");
 
             bool hasValue3;
-            verify.Geburtsland = PersonalVersion.Daten("GebLand").ToLaenderkennzeichenSTypeFromLaenderschluessel(argumentName: "Geburtsland", PersonalXsdDataProvider, out hasValue3);
+            verify.Geburtsland = PersonalVersion.Daten("GebLand").ToLaenderkennzeichenSTypeFromLaenderschluessel(elementName: "Geburtsland", PersonalXsdDataProvider, out hasValue3);
             verify.GeburtslandSpecified = hasValue3;
 
             bool hasValue5;
