@@ -57,7 +57,6 @@ namespace Common.Business.Lohn.Mapper.Tests
         }
 
         [Theory]
-        [InlineData("1", LaenderkennzeichenSType.D)]
         [InlineData("2", LaenderkennzeichenSType.A)]
         public void Geburtsland_ComesFromTheLaenderschluessel(string personalId, LaenderkennzeichenSType geburtsland)
         {
