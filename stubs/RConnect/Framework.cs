@@ -1,4 +1,5 @@
-// Stand-in for the payroll program's framework (Addison.Framework.Base): the application and its progress event.
+// Stand-in for the payroll program's framework (Addison.Framework.Base): the application, which takes progress
+// reports; the payroll program's progress display is not rebuilt, so a report shows nothing.
 namespace Addison.Framework.Base
 {
     using System;
@@ -13,32 +14,8 @@ namespace Addison.Framework.Base
         /// </summary>
         public ProgressEventArgs(string titel, string untertitel, string text, int count, int maxCount)
         {
-            Titel = titel;
-            Untertitel = untertitel;
-            Text = text;
-            Count = count;
             MaxCount = maxCount;
         }
-
-        /// <summary>
-        /// Titel der Meldung.
-        /// </summary>
-        public string Titel { get; }
-
-        /// <summary>
-        /// Untertitel der Meldung.
-        /// </summary>
-        public string Untertitel { get; }
-
-        /// <summary>
-        /// Text der Meldung.
-        /// </summary>
-        public string Text { get; }
-
-        /// <summary>
-        /// Erreichter Stand.
-        /// </summary>
-        public int Count { get; }
 
         /// <summary>
         /// Höchster Stand; 0 beendet die Anzeige.
@@ -52,16 +29,10 @@ namespace Addison.Framework.Base
     public class Anwendung
     {
         /// <summary>
-        /// Wird bei jeder Fortschrittsmeldung ausgelöst.
-        /// </summary>
-        public event EventHandler<ProgressEventArgs> RaiseProgress;
-
-        /// <summary>
-        /// Meldet einen Fortschritt an alle Abonnenten.
+        /// Nimmt eine Fortschrittsmeldung an; die Anzeige des Lohnprogramms ist nicht nachgebaut.
         /// </summary>
         public void OnRaiseProgress(object sender, ProgressEventArgs e)
         {
-            RaiseProgress?.Invoke(sender, e);
         }
     }
 

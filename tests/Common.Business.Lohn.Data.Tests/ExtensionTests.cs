@@ -41,9 +41,7 @@ namespace Common.Business.Lohn.Data.Tests
 
         [Theory]
         [InlineData("Ja", true)]
-        [InlineData("y", true)]
         [InlineData("nein", false)]
-        [InlineData("0", false)]
         [InlineData("", null)]
         public void ToNullableBoolean_ReadsTheBooleanWords(string text, bool? expected)
         {

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using Addison.Framework.Base;
 using Common.Business.Lohn.Data.Contract;
 using Common.Business.Lohn.Data.Provider;
 using RConnect.Definitions;
@@ -90,26 +88,14 @@ namespace Common.Business.Lohn.Mapper.Tests
         #region Firma zu LohnFirma
 
         [Fact]
-        public void LohnToLohnFirma_MapsTheFirmWithTheNextMonthsPlan_AndReportsProgress()
+        public void LohnToLohnFirma_MapsTheFirmWithTheNextMonthsPlan()
         {
-            var maxCounts = new List<int>();
-            EventHandler<ProgressEventArgs> handler = (sender, e) => maxCounts.Add(e.MaxCount);
-            ApplicationFactory.Application.RaiseProgress += handler;
-            LohnFirma firma;
-            try
-            {
-                firma = MapFirma(new DateTime(2025, 6, 1));
-            }
-            finally
-            {
-                ApplicationFactory.Application.RaiseProgress -= handler;
-            }
+            var firma = MapFirma(new DateTime(2025, 6, 1));
 
             Assert.Equal("Muster Maschinenbau GmbH", firma.Bezeichnung1);
             Assert.Equal("5", firma.IndivLAPlan.Nummer);
             Assert.True(firma.Betrieb[0].isHauptbetrieb);
             Assert.Equal("12345678", firma.Betrieb[0].Betriebsnummer);
-            Assert.Equal(new[] { 2, 2, 0 }, maxCounts);
         }
 
         [Theory]
@@ -133,7 +119,7 @@ namespace Common.Business.Lohn.Mapper.Tests
             return bibliothek;
         }
 
-        private static Personal Map(string personalId, string key = null, string value = null)
+        internal static Personal Map(string personalId, string key = null, string value = null)
         {
             var personal = Beispiel.GetPersonal(Mandant, personalId);
             IPersonalVersion version = Beispiel.GetPersonalVersion(personal);

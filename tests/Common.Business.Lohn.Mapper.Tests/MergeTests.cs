@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Common.Business.Lohn.Data.Contract;
@@ -107,10 +108,13 @@ namespace Common.Business.Lohn.Mapper.Tests
 
         #region Zurück zum Personal
 
-        [Fact]
-        public void ModelsToPersonal_RoundTripsTheValuesTakenOver()
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        public void ModelsToPersonal_RoundTripsTheValuesTakenOver(string personalId)
         {
-            var rows = Rows(Extern(), Intern());
+            CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+            var rows = Rows(LohnprogrammTests.Map(personalId), null);
 
             var personal = MapperFactory.CreateModelsToPersonal(1001, "1", new DateTime(2025, 3, 1), rows, Provider).Map();
 

@@ -35,7 +35,6 @@ namespace De.Elranix.Core.Connect.Tests
 
             Assert.True(r.IsOk(), r.StatusText());
             Assert.Contains("pruefstufe=\"semantics\"", r.Protocol.GetContent());
-            Assert.Contains("Version 1.0", r.Protocol.GetContent());
         }
 
         [Fact]

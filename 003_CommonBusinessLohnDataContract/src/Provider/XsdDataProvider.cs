@@ -101,7 +101,7 @@ namespace Common.Business.Lohn.Data.Provider
         private void AddElement(string parentElementName, XmlSchemaElement schemaElement)
         {
             string name = schemaElement.QualifiedName.Name;
-            var element = new XsdElement(name, this.GetSimpleType(schemaElement.ElementSchemaType as XmlSchemaSimpleType));
+            var element = new XsdElement(this.GetSimpleType(schemaElement.ElementSchemaType as XmlSchemaSimpleType));
             this._elements.TryAdd(name, element);
             if (parentElementName != null)
             {
@@ -117,7 +117,7 @@ namespace Common.Business.Lohn.Data.Provider
                 foreach (var attribute in complexType.AttributeUses.Values.OfType<XmlSchemaAttribute>())
                 {
                     string attributeName = attribute.QualifiedName.Name;
-                    this._childElements.TryAdd((name, attributeName), new XsdElement(attributeName, this.GetSimpleType(attribute.AttributeSchemaType)));
+                    this._childElements.TryAdd((name, attributeName), new XsdElement(this.GetSimpleType(attribute.AttributeSchemaType)));
                 }
             }
         }
@@ -153,7 +153,7 @@ namespace Common.Business.Lohn.Data.Provider
             XsdSimpleType simpleType;
             if (!this._simpleTypes.TryGetValue(schemaSimpleType, out simpleType))
             {
-                simpleType = new XsdSimpleType(schemaSimpleType.QualifiedName.Name, CreateRestriction(schemaSimpleType));
+                simpleType = new XsdSimpleType(CreateRestriction(schemaSimpleType));
                 this._simpleTypes.Add(schemaSimpleType, simpleType);
             }
 

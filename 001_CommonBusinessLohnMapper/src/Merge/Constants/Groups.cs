@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Common.Business.Lohn.Mapper.Merge.Constants
@@ -58,9 +57,6 @@ namespace Common.Business.Lohn.Mapper.Merge.Constants
         /// </summary>
         internal static int GetVwlGroupId(int position)
         {
-            if (position < 1 || position > 3)
-                throw new ArgumentOutOfRangeException(nameof(position));
-
             return 11 + position;
         }
 

@@ -10,21 +10,14 @@ namespace Common.Business.Lohn.Data.Provider.Contract
         /// <summary>
         /// Erstellt ein Element.
         /// </summary>
-        public XsdElement(string name, XsdSimpleType simpleType)
+        public XsdElement(XsdSimpleType simpleType)
         {
-            this.Name = name;
             this.SimpleType = simpleType;
         }
 
         #endregion
 
         #region Properties
-
-        /// <summary>
-        /// Name des Elements.
-        /// </summary>
-        public string Name { get; private set; }
-
 
         /// <summary>
         /// Einfacher Typ des Elements; null bei komplexem Inhalt.

@@ -10,21 +10,14 @@ namespace Common.Business.Lohn.Data.Provider.Contract
         /// <summary>
         /// Erstellt einen einfachen Typ.
         /// </summary>
-        public XsdSimpleType(string name, XsdSimpleTypeRestriction restriction)
+        public XsdSimpleType(XsdSimpleTypeRestriction restriction)
         {
-            this.Name = name;
             this.Restriction = restriction;
         }
 
         #endregion
 
         #region Properties
-
-        /// <summary>
-        /// Name des Typs.
-        /// </summary>
-        public string Name { get; private set; }
-
 
         /// <summary>
         /// Einschränkung mit den Aufzählungswerten; null, wenn keine.
