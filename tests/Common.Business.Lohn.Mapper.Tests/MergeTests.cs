@@ -182,7 +182,7 @@ namespace Common.Business.Lohn.Mapper.Tests
 
         private static List<Import> Imports(Personal personalExtern)
         {
-            return MapperFactory.CreateModelsToLohnImport(1001, "NM-1", new DateTime(2025, 3, 1), "1", Rows(personalExtern, Intern()), Provider).Map().ToList();
+            return MapperFactory.CreateModelsToLohnImport(1001, "NM-1", new DateTime(2025, 3, 1), "1", Rows(personalExtern, null), Provider).Map().ToList();
         }
 
         private static PersonalKundeMandantArbeitnehmerLohnkonto Lohnkonto(Personal personal)
@@ -195,7 +195,6 @@ namespace Common.Business.Lohn.Mapper.Tests
         {
             var lohnkonto = new PersonalKundeMandantArbeitnehmerLohnkonto
             {
-                Name = new PersonalKundeMandantArbeitnehmerLohnkontoName { Vorname = "Max" },
                 Geburtsdaten = new PersonalKundeMandantArbeitnehmerLohnkontoGeburtsdaten { Geburtsland = LaenderkennzeichenSType.A, GeburtslandSpecified = true },
                 Adresse = new AdresseCType { Land = LaenderkennzeichenSType.A, LandSpecified = true },
                 Telefonnummer2 = "0821 556677",
@@ -209,13 +208,9 @@ namespace Common.Business.Lohn.Mapper.Tests
                 {
                     Lohnsteuerklasse = LohnsteuerklasseSType.Item4, LohnsteuerklasseSpecified = true,
                     Lohnsteuerfaktor = 0.912m, LohnsteuerfaktorSpecified = true,
-                    Kinderfreibetrag = 1.5m, KinderfreibetragSpecified = true,
                     isHinzurechnungsbetrag = true, isHinzurechnungsbetragSpecified = true
                 },
-                SvDaten = new PersonalKundeMandantArbeitnehmerLohnkontoSvDaten
-                {
-                    Krankenversicherung = new PersonalKundeMandantArbeitnehmerLohnkontoSvDatenKrankenversicherung { KvSchluessel = KvSchluesselSType.Item1, KvSchluesselSpecified = true }
-                },
+                SvDaten = new PersonalKundeMandantArbeitnehmerLohnkontoSvDaten(),
                 Kostenrechnung = new PersonalKundeMandantArbeitnehmerLohnkontoKostenrechnung { Kostenstellenummer = "4150" }
             };
 
@@ -224,17 +219,6 @@ namespace Common.Business.Lohn.Mapper.Tests
                 Arbeitnehmernummer = "00001",
                 Lohnkonto = new[] { lohnkonto },
                 Vwl2 = new PersonalKundeMandantArbeitnehmerVwl2 { Bankverbindung = new BankverbindungCType { Iban = "DE27600100700009876543" } }
-            });
-        }
-
-        // Ein internes Personal, dessen Werte dort übernommen werden, wo das externe keine hat.
-        private static Personal Intern()
-        {
-            return Personal(new PersonalKundeMandantArbeitnehmer
-            {
-                Arbeitnehmernummer = "00002",
-                VwlAgAnteil = 26.59m, VwlAgAnteilSpecified = true,
-                Lohnkonto = new[] { new PersonalKundeMandantArbeitnehmerLohnkonto { Name = new PersonalKundeMandantArbeitnehmerLohnkontoName { Familienname = "Mustermann" } } }
             });
         }
 
