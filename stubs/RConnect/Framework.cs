@@ -14,8 +14,14 @@ namespace Addison.Framework.Base
         /// </summary>
         public ProgressEventArgs(string titel, string untertitel, string text, int count, int maxCount)
         {
+            Count = count;
             MaxCount = maxCount;
         }
+
+        /// <summary>
+        /// Erreichter Stand.
+        /// </summary>
+        public int Count { get; set; }
 
         /// <summary>
         /// Höchster Stand; 0 beendet die Anzeige.

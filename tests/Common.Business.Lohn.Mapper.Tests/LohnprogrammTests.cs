@@ -74,6 +74,14 @@ namespace Common.Business.Lohn.Mapper.Tests
             Assert.Equal((specified, faktor), (steuerdaten.LohnsteuerfaktorSpecified, steuerdaten.Lohnsteuerfaktor));
         }
 
+        [Fact]
+        public void Kinderfreibetrag_WithoutValueIsZero()
+        {
+            var steuerdaten = Lohnkonto(Map("1", "AnzKiFreibetr", "")).Steuerdaten;
+
+            Assert.Equal((true, 0m), (steuerdaten.KinderfreibetragSpecified, steuerdaten.Kinderfreibetrag));
+        }
+
         [Theory]
         [InlineData("", HauptbeschaeftigungSType.Position1_Bestand)]
         [InlineData("0", HauptbeschaeftigungSType.Position2_BeiDemHauptTaetigkeiten)]

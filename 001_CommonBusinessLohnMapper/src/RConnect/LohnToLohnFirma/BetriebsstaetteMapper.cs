@@ -83,6 +83,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToLohnFirma
 						result.Add((LohnFirmaBetrieb)Map());
 					}
 
+					progressEventArgs.Count = index + 1;
 					ApplicationFactory.Application.OnRaiseProgress(this, progressEventArgs);
 				}
 

@@ -48,8 +48,8 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
 			// $AnzKiFreibetr
 			string kinderFreiBetrag = PersonalVersion.Daten("AnzKiFreibetr");
-			steuerdaten.Kinderfreibetrag = decimal.Parse(kinderFreiBetrag);
-			steuerdaten.KinderfreibetragSpecified = true;
+			steuerdaten.Kinderfreibetrag = kinderFreiBetrag.ToNullableDecimal(out hasValue) ?? 0m;
+			steuerdaten.KinderfreibetragSpecified = hasValue;
 
 			// $StFreibetrMon
 			bool hasStFreibetrMon;
