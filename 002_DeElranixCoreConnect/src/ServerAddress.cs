@@ -41,28 +41,31 @@ namespace De.Elranix.Core.Connect
         public static ServerAddress GetInstance(string name)
         {
             Contract.CheckArgumentNullOrEmpty("Name der Serveradresse", name);
-            // The table is filled once; the flag is set only after both addresses are registered,
-            // and since the constructor registers each instance itself, the local variables are
-            // not needed afterwards.
-            if (!initialized)
+            // The table is filled once, under a lock; the flag is set only after both addresses
+            // are registered, and since the constructor registers each instance itself, the local
+            // variables are not needed afterwards.
+            lock (addresses)
             {
-                ServerAddress s = new ServerAddress("CORE1");
-                s.AddProtocol(TransferProtocol.Https, new Uri("https://core.example/core/"));
+                if (!initialized)
+                {
+                    ServerAddress s = new ServerAddress("CORE1");
+                    s.AddProtocol(TransferProtocol.Https, new Uri("https://core.example/core/"));
 
-                String host = ServerAddress.getTestHost();
-                String port = ServerAddress.getTestPort();
+                    String host = ServerAddress.getTestHost();
+                    String port = ServerAddress.getTestPort();
 
-                // The test URI is the host, then a colon and the port when one is given, then the
-                // /core/ path; getTestPort always returns a non-empty value, so the port part is
-                // always present.
-                String test = "http://" + host;
-                if (port != null && port.Length > 0)
-                    test += ":" + port;
-                test += "/core/";
+                    // The test URI is the host, then a colon and the port when one is given, then the
+                    // /core/ path; getTestPort always returns a non-empty value, so the port part is
+                    // always present.
+                    String test = "http://" + host;
+                    if (port != null && port.Length > 0)
+                        test += ":" + port;
+                    test += "/core/";
 
-                ServerAddress s9 = new ServerAddress("TEST");
-                s9.AddProtocol(TransferProtocol.Https, new Uri(test));
-                initialized = true;
+                    ServerAddress s9 = new ServerAddress("TEST");
+                    s9.AddProtocol(TransferProtocol.Https, new Uri(test));
+                    initialized = true;
+                }
             }
             // Unknown names fail the argument check instead of returning null.
             Contract.CheckArgument(addresses.ContainsKey(name.ToUpper()), "Name der Serveradresse", "Ungültiger Name der Serveradresse angegeben.");
@@ -161,11 +164,11 @@ namespace De.Elranix.Core.Connect
         /// <param name="name"> Name der Serveradresse </param>
         private ServerAddress(string name)
         {
-            // Registering here means a second address with the same name, in any letter case,
-            // makes Hashtable.Add throw ArgumentException.
+            // Registering here replaces an address of the same name, in any letter case, so a
+            // filling of the table that failed half way can be repeated.
             this.name = name.ToUpper();
             this.protocols = new Hashtable();
-            addresses.Add(this.name, this);
+            addresses[this.name] = this;
         }
 
         /// <summary>

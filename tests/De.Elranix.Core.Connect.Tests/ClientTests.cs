@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using De.Elranix.Core.Connect;
 using De.Elranix.Core.Connect.Document;
+using De.Elranix.Core.Connect.Transfer;
 using De.Elranix.Core.Connect.Util;
 using Xunit;
 
@@ -77,6 +78,14 @@ namespace De.Elranix.Core.Connect.Tests
 
             Assert.True(client.Send(new PingRequest()).IsOk());
             Assert.Equal(new[] { ClientStatus.VerifyCompleteness, ClientStatus.EstablishConnection, ClientStatus.Send, ClientStatus.ClosingConnection }, seen);
+        }
+
+        [Fact]
+        public void Ping_ThroughAHandlerWithoutListener()
+        {
+            ProtocolHandlerBase handler = ProtocolHandlerFactory.GetInstance().CreateProtocolHandler(new ClientConfig());
+
+            Assert.True(handler.Send(new PingRequest(), ServerAddress.GetInstance("TEST")).IsOk());
         }
 
         [Fact]

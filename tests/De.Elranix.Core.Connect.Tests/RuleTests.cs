@@ -155,6 +155,10 @@ namespace De.Elranix.Core.Connect.Tests
 
             Assert.Equal(Encoding.Latin1.GetBytes(res.GetContent()), Written(res));
             Assert.Equal(Encoding.UTF8.GetBytes(raw.GetContent()), Written(raw));
+
+            DatMLResDocument utf16 = new DatMLResDocument();
+            utf16.SetContent("<?xml version=\"1.0\" encoding=\"UTF-16\"?><DatML-RES-D>ä</DatML-RES-D>");
+            Assert.Equal(Encoding.Unicode.GetBytes(utf16.GetContent()), Written(utf16));
         }
 
         private static byte[] Written(CoreDocument document)

@@ -128,7 +128,7 @@ namespace De.Elranix.Core.Connect.Document
             // The file is opened twice: the first pass reads only the first node so XmlTextReader
             // can report the declared or detected encoding, the second decodes the whole file with
             // that encoding.
-            using (FileStream f = new FileStream(sourceFile, FileMode.Open))
+            using (FileStream f = new FileStream(sourceFile, FileMode.Open, FileAccess.Read))
             {
                 XmlTextReader xmlreader = new XmlTextReader(f);
                 // A null resolver keeps the reader from fetching external resources such as DTDs.
@@ -136,7 +136,7 @@ namespace De.Elranix.Core.Connect.Document
                 xmlreader.Read();
                 encoder = xmlreader.Encoding;
             }
-            using (FileStream f = new FileStream(sourceFile, FileMode.Open))
+            using (FileStream f = new FileStream(sourceFile, FileMode.Open, FileAccess.Read))
             {
                 TextReader r = new StreamReader(f, encoder);
                 SetContent(r);
@@ -241,12 +241,13 @@ namespace De.Elranix.Core.Connect.Document
         {
             if (!ContentSet)
                 throw new XmlException("Das XML-Dokument ist leer.");
-            // The text is encoded as UTF-8 only so a reader can parse the XML declaration; after
-            // one Read, Encoding gives the encoding named there, or UTF-8 without one.
-            XmlTextReader xr = new XmlTextReader(new MemoryStream(Encoding.UTF8.GetBytes(content)));
+            // The reader parses only the XML declaration; the encoding named there is used, or
+            // UTF-8 without one.
+            XmlTextReader xr = new XmlTextReader(new StringReader(content));
             xr.XmlResolver = null;
             xr.Read();
-            Encoding e = xr.Encoding;
+            string declared = xr.NodeType == XmlNodeType.XmlDeclaration ? xr.GetAttribute("encoding") : null;
+            Encoding e = declared != null ? Encoding.GetEncoding(declared) : Encoding.UTF8;
             // The bytes written use that encoding, e.g. a declaration naming ISO-8859-1 yields one
             // byte per character.
             byte[] b = e.GetBytes(content);

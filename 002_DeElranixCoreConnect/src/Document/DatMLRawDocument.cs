@@ -108,7 +108,7 @@ namespace De.Elranix.Core.Connect.Document
             buffer.AppendFormat("<![CDATA[{0}]]>", reader.Value);
             break;
           case XmlNodeType.EntityReference:
-            buffer.Append(reader.Name);
+            buffer.AppendFormat("&{0};", reader.Name);
             break;
           case XmlNodeType.EndElement:
             buffer.AppendFormat("</{0}>", reader.Name);

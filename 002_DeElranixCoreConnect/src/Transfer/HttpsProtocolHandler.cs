@@ -123,15 +123,21 @@ namespace De.Elranix.Core.Connect.Transfer
 
             // Response:
             WebResponse webResponse = httpWebRequest.GetResponse();
-            // The using block closes the request stream before GetResponse, which HttpWebRequest
-            // needs to finish the body. Status codes of 400 and above surface as WebException from
-            // GetResponse, so the handler only sees successful replies.
-            response = requestHandler.GetResponse(webResponse);
+            try
+            {
+                // The using block closes the request stream before GetResponse, which HttpWebRequest
+                // needs to finish the body. Status codes of 400 and above surface as WebException from
+                // GetResponse, so the handler only sees successful replies.
+                response = requestHandler.GetResponse(webResponse);
 
-            FireStatusChanged(this, new ClientStatusInfo(ClientStatus.ClosingConnection, "Abbauen der Verbindung"));
-            // The handler must have finished reading the response stream before this point,
-            // because Close releases the stream and its connection.
-            webResponse.Close();
+                FireStatusChanged(this, new ClientStatusInfo(ClientStatus.ClosingConnection, "Abbauen der Verbindung"));
+            }
+            finally
+            {
+                // The handler must have finished reading the response stream before this point,
+                // because Close releases the stream and its connection, also when reading failed.
+                webResponse.Close();
+            }
 
             return response;
         }

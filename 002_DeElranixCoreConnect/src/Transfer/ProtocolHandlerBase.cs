@@ -68,7 +68,7 @@ namespace De.Elranix.Core.Connect.Transfer
     //-------------------------------------------------------------------------
     protected void FireStatusChanged(ProtocolHandlerBase sender, ClientStatusInfo statusInfo)
     {
-      this.StatusChanged(sender, statusInfo);
+      this.StatusChanged?.Invoke(sender, statusInfo);
     }
 
     //-------------------------------------------------------------------------
