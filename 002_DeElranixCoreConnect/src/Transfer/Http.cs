@@ -52,7 +52,7 @@ namespace De.Elranix.Core.Connect.Transfer
       get { return Http.charSet; }
     }
 
-    public static byte[] TtransferEncoding
+    public static byte[] TransferEncoding
     {
       get { return Http.transferEncoding; }
     }

@@ -57,7 +57,7 @@ namespace De.Elranix.Core.Connect.Transfer
           Http.ContentType.Length + contentType.Length +
           Http.CharSet.Length + charSet.Length +
           Http.CrLf.Length +
-          Http.TtransferEncoding.Length + transferEncoding.Length +
+          Http.TransferEncoding.Length + transferEncoding.Length +
           Http.CrLf.Length +
           Http.CrLf.Length +
           LengthOfData +
@@ -102,7 +102,7 @@ namespace De.Elranix.Core.Connect.Transfer
       stream.Write(Http.CharSet, 0, Http.CharSet.Length);
       stream.Write(charSet, 0, charSet.Length);
       stream.Write(Http.CrLf, 0, Http.CrLf.Length);
-      stream.Write(Http.TtransferEncoding, 0, Http.TtransferEncoding.Length);
+      stream.Write(Http.TransferEncoding, 0, Http.TransferEncoding.Length);
       stream.Write(transferEncoding, 0, transferEncoding.Length);
       stream.Write(Http.CrLf, 0, Http.CrLf.Length);
       stream.Write(Http.CrLf, 0, Http.CrLf.Length);
