@@ -59,10 +59,10 @@ namespace De.Elranix.Core.Connect.Transfer
             // the first form parts, followed by action and then the handler's own parts.
             if (requestHandler.ClientAuthenticatorRequired())
             {
-                method.AddPart(new ParameterPart("user", authenticator.UserName));
-                method.AddPart(new ParameterPart("password", authenticator.Password, "UTF-8"));
+                method.AddPart(new ParameterPart(HttpsTransferConstants.PARAM_USERNAME, authenticator.UserName));
+                method.AddPart(new ParameterPart(HttpsTransferConstants.PARAM_PASSWORD, authenticator.Password, "UTF-8"));
             }
-            method.AddPart(new ParameterPart("action", requestHandler.Action));
+            method.AddPart(new ParameterPart(HttpsTransferConstants.PARAM_ACTION, requestHandler.Action));
 
             // All parts must be added before method.Length is read further down, because the
             // declared content length is taken from the parts at that point.
