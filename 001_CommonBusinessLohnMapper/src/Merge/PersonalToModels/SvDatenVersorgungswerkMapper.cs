@@ -17,12 +17,12 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
         private KasseCType _extern;
         private KasseCType _intern;
 
-        internal SvDatenVersorgungswerkMapper(string modelId, KasseCType krankenkasseExtern,
-            KasseCType krankenkasseIntern, IPersonalXsdDataProvider personalXsdDataProvider)
+        internal SvDatenVersorgungswerkMapper(string modelId, KasseCType versorgungswerkExtern,
+            KasseCType versorgungswerkIntern, IPersonalXsdDataProvider personalXsdDataProvider)
             : base(modelId, personalXsdDataProvider)
         {
-            _extern = krankenkasseExtern;
-            _intern = krankenkasseIntern;
+            _extern = versorgungswerkExtern;
+            _intern = versorgungswerkIntern;
 
             if (_extern == null)
                 _extern = new KasseCType();
@@ -56,7 +56,7 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
                 $"{PersonalPropertyName}.Name",
                 "RVKasseBez", typeof(string),
                 10, "Name des Versorgungswerks",
-                GetKrankenkassenname(_extern.Betriebsnummer), GetKrankenkassenname(_intern.Betriebsnummer),
+                GetVersorgungswerkname(_extern.Betriebsnummer), GetVersorgungswerkname(_intern.Betriebsnummer),
                 PersonalXsdDataProvider.FindSimpleTypeByElementName(PersonalPropertyName,
                     "Name"));
 
@@ -65,7 +65,7 @@ namespace Common.Business.Lohn.Mapper.Merge.PersonalToModels
             return (T)result.AsEnumerable();
         }
 
-        private string GetKrankenkassenname(string betriebsnummer)
+        private string GetVersorgungswerkname(string betriebsnummer)
         {
             var result = string.Empty;
 
