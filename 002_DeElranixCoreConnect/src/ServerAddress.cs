@@ -48,8 +48,8 @@ namespace De.Elranix.Core.Connect
             {
                 if (!initialized)
                 {
-                    ServerAddress s = new ServerAddress("CORE1");
-                    s.AddProtocol(TransferProtocol.Https, new Uri("https://core.example/core/"));
+                    ServerAddress core1 = new ServerAddress("CORE1");
+                    core1.AddProtocol(TransferProtocol.Https, new Uri("https://core.example/core/"));
 
                     String host = ServerAddress.getTestHost();
                     String port = ServerAddress.getTestPort();
@@ -57,13 +57,13 @@ namespace De.Elranix.Core.Connect
                     // The test URI is the host, then a colon and the port when one is given, then the
                     // /core/ path; getTestPort always returns a non-empty value, so the port part is
                     // always present.
-                    String test = "http://" + host;
+                    String testUri = "http://" + host;
                     if (port != null && port.Length > 0)
-                        test += ":" + port;
-                    test += "/core/";
+                        testUri += ":" + port;
+                    testUri += "/core/";
 
-                    ServerAddress s9 = new ServerAddress("TEST");
-                    s9.AddProtocol(TransferProtocol.Https, new Uri(test));
+                    ServerAddress testAddress = new ServerAddress("TEST");
+                    testAddress.AddProtocol(TransferProtocol.Https, new Uri(testUri));
                     initialized = true;
                 }
             }
@@ -131,22 +131,22 @@ namespace De.Elranix.Core.Connect
         /// <returns> Textdarstellung </returns>
         public override string ToString()
         {
-            StringBuilder s = new StringBuilder(this.name);
-            s.Append(" (");
-            bool first1 = true;
+            StringBuilder sb = new StringBuilder(this.name);
+            sb.Append(" (");
+            bool first = true;
             // The first flag suppresses the separator before the first pair, giving e.g. "NAME
             // (p1: u1; p2: u2)".
-            IEnumerator e = this.protocols.Keys.GetEnumerator();
-            while (e.MoveNext())
+            IEnumerator keys = this.protocols.Keys.GetEnumerator();
+            while (keys.MoveNext())
             {
-                if (!first1)
-                    s.Append("; ");
+                if (!first)
+                    sb.Append("; ");
                 else
-                    first1 = false;
-                s.AppendFormat("{0}: {1}", e.Current, this.protocols[e.Current]);
+                    first = false;
+                sb.AppendFormat("{0}: {1}", keys.Current, this.protocols[keys.Current]);
             }
-            s.Append(")");
-            return s.ToString();
+            sb.Append(")");
+            return sb.ToString();
         }
         /// <summary>
         /// Keys are upper-cased names and values are the ServerAddress instances added by the

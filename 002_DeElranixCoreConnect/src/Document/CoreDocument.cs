@@ -124,22 +124,22 @@ namespace De.Elranix.Core.Connect.Document
         {
             Contract.CheckArgumentNull("XML-Quelle", sourceFile);
 
-            Encoding encoder;
+            Encoding encoding;
             // The file is opened twice: the first pass reads only the first node so XmlTextReader
             // can report the declared or detected encoding, the second decodes the whole file with
             // that encoding.
-            using (FileStream f = new FileStream(sourceFile, FileMode.Open, FileAccess.Read))
+            using (FileStream fileStream = new FileStream(sourceFile, FileMode.Open, FileAccess.Read))
             {
-                XmlTextReader xmlreader = new XmlTextReader(f);
+                XmlTextReader xmlreader = new XmlTextReader(fileStream);
                 // A null resolver keeps the reader from fetching external resources such as DTDs.
                 xmlreader.XmlResolver = null;
                 xmlreader.Read();
-                encoder = xmlreader.Encoding;
+                encoding = xmlreader.Encoding;
             }
-            using (FileStream f = new FileStream(sourceFile, FileMode.Open, FileAccess.Read))
+            using (FileStream fileStream = new FileStream(sourceFile, FileMode.Open, FileAccess.Read))
             {
-                TextReader r = new StreamReader(f, encoder);
-                SetContent(r);
+                TextReader reader = new StreamReader(fileStream, encoding);
+                SetContent(reader);
             }
         }
 
@@ -247,11 +247,11 @@ namespace De.Elranix.Core.Connect.Document
             xr.XmlResolver = null;
             xr.Read();
             string declared = xr.NodeType == XmlNodeType.XmlDeclaration ? xr.GetAttribute("encoding") : null;
-            Encoding e = declared != null ? Encoding.GetEncoding(declared) : Encoding.UTF8;
+            Encoding encoding = declared != null ? Encoding.GetEncoding(declared) : Encoding.UTF8;
             // The bytes written use that encoding, e.g. a declaration naming ISO-8859-1 yields one
             // byte per character.
-            byte[] b = e.GetBytes(content);
-            stream.Write(b, 0, b.Length);
+            byte[] bytes = encoding.GetBytes(content);
+            stream.Write(bytes, 0, bytes.Length);
             // The stream is flushed but not closed; the caller keeps ownership of it.
             stream.Flush();
         }

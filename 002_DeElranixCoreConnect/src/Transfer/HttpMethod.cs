@@ -37,10 +37,10 @@ namespace De.Elranix.Core.Connect.Transfer
           Http.Boundary.Length +
           Http.ExtraBytes.Length +
           Http.CrLf.Length;
-        IEnumerator parts = GetParts();
-        while (parts.MoveNext())
+        IEnumerator httpParts = GetParts();
+        while (httpParts.MoveNext())
         {
-          length += ((HttpPart)parts.Current).Length;
+          length += ((HttpPart)httpParts.Current).Length;
         }
         return length;
       }

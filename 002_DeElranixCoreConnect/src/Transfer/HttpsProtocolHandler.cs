@@ -114,11 +114,11 @@ namespace De.Elranix.Core.Connect.Transfer
             FireStatusChanged(this, new ClientStatusInfo(ClientStatus.Send, "Senden der Anfrage an den Server"));
 
             // Request:
-            using (var restream = httpWebRequest.GetRequestStream())
+            using (var requestStream = httpWebRequest.GetRequestStream())
             {
                 // Must write exactly method.Length bytes, the ContentLength declared above;
                 // HttpWebRequest throws if the body is longer or shorter.
-                method.SendParts(restream);
+                method.SendParts(requestStream);
             }
 
             // Response:
