@@ -110,8 +110,7 @@ namespace De.Elranix.Core.Connect.Document
             Contract.CheckArgumentNull("XML-Quelle", sourceReader);
             // The reader is read to its end but not closed here; disposing it stays with the
             // caller.
-            String c = sourceReader.ReadToEnd();
-            SetContent(c);
+            SetContent(sourceReader.ReadToEnd());
         }
 
         /// <summary>
