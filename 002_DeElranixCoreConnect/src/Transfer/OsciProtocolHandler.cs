@@ -17,15 +17,15 @@ namespace De.Elranix.Core.Connect.Transfer {
 		public OsciProtocolHandler(ClientConfig config)
 			: base(config, TransferProtocol.Osci) {}
 		
-		public override ResponseToDataDelivery Send(ClientAuthenticator authenticator, DataDelivery req, ServerAddress address) {
+		public override ResponseToDataDelivery Send(ClientAuthenticator authenticator, DataDelivery request, ServerAddress address) {
 			throw new NotImplementedException("Das OSCI-Protokoll wird zur Zeit noch nicht unterstützt.");
 		}
 		
-		public override ResponseToProtocolRequest Send(ClientAuthenticator authenticator, ProtocolRequest req, ServerAddress address) {
+		public override ResponseToProtocolRequest Send(ClientAuthenticator authenticator, ProtocolRequest request, ServerAddress address) {
 			throw new NotImplementedException("Das OSCI-Protokoll wird zur Zeit noch nicht unterstützt.");
 		}
 		
-		public override ResponseToSurveyDefinitionRequest Send(ClientAuthenticator authenticator, SurveyDefinitionRequest req, ServerAddress address) {
+		public override ResponseToSurveyDefinitionRequest Send(ClientAuthenticator authenticator, SurveyDefinitionRequest request, ServerAddress address) {
 			throw new NotImplementedException("Das OSCI-Protokoll wird zur Zeit noch nicht unterstützt.");
 		}
 		
