@@ -55,12 +55,12 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToLohnImport
 				return default(T);
 			}
 
-			var i = new List<Import>();
+			var imports = new List<Import>();
 
-			i.Add(new Import("Firma", _mandantenNr.ToString()));
-			i.Add(new Import("AbrMonat", _abrechnungsMonat.ToYearMonthString().IsNullOrWhiteSpaceToEmpty()));
-			i.Add(new Import("NetworkmemberId", _networkMemberId.IsNullOrWhiteSpaceToEmpty()));
-			i.Add(new Import("Sofortmeldung", _sofortmeldung.IsNullOrWhiteSpaceToEmpty()));
+			imports.Add(new Import("Firma", _mandantenNr.ToString()));
+			imports.Add(new Import("AbrMonat", _abrechnungsMonat.ToYearMonthString().IsNullOrWhiteSpaceToEmpty()));
+			imports.Add(new Import("NetworkmemberId", _networkMemberId.IsNullOrWhiteSpaceToEmpty()));
+			imports.Add(new Import("Sofortmeldung", _sofortmeldung.IsNullOrWhiteSpaceToEmpty()));
 
 			foreach (var model in Models)
 			{
@@ -68,34 +68,34 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToLohnImport
 				{
 					if (model.Type.Equals(typeof(uint)))
 					{
-						AddAsUInt(i, model);
+						AddAsUInt(imports, model);
 					}
 					else if (model.Type.Equals(typeof(string)))
 					{
-						AddAsString(i, model);
+						AddAsString(imports, model);
 					}
 					else if (model.Type.Equals(typeof(DateTime)))
 					{
-						AddAsDate(i, model);
+						AddAsDate(imports, model);
 					}
 					else if (model.Type.Equals(typeof(decimal)))
 					{
 						if (model.Name.Equals("Lohnsteuerfaktor", StringComparison.OrdinalIgnoreCase))
 						{
-							AddAsDecimal3(i, model);
+							AddAsDecimal3(imports, model);
 						}
 						else
 						{
-							AddAsDecimal(i, model);
+							AddAsDecimal(imports, model);
 						}
 					}
 					else if (model.Type.Equals(typeof(bool)))
 					{
-						AddAsBoolean(i, model);
+						AddAsBoolean(imports, model);
 					}
 					else if (model.Type.Equals(typeof(Enum)) || model.Type.BaseType.Equals(typeof(Enum)))
 					{
-						AddAsEnum(i, model);
+						AddAsEnum(imports, model);
 					}
 					else
 					{
@@ -104,7 +104,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToLohnImport
 				}
 			}
 
-			return (T)(object)i.AsEnumerable();
+			return (T)(object)imports.AsEnumerable();
 		}
 
 		private void AddAsBoolean(List<Import> imports, MergeModel model)
@@ -189,13 +189,13 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToLohnImport
 				{
 					if (model.SimpleType != null && model.SimpleType.Restriction != null)
 					{
-						if (model.SimpleType.Restriction is LaenderkennzeichenXsdSimpleTypeRestriction r)
+						if (model.SimpleType.Restriction is LaenderkennzeichenXsdSimpleTypeRestriction restriction)
 						{
-							var laenderkennzeichenSType = model.ValueUse.ToLaenderkennzeichenSType(model.Name, PersonalXsdDataProvider, out bool b);
+							var laenderkennzeichenSType = model.ValueUse.ToLaenderkennzeichenSType(model.Name, PersonalXsdDataProvider, out bool laenderkennzeichenSpecified);
 
-							if (b)
+							if (laenderkennzeichenSpecified)
 							{
-								var laenderschluessel = r.GetLaenderschluesselAsInt(laenderkennzeichenSType);
+								var laenderschluessel = restriction.GetLaenderschluesselAsInt(laenderkennzeichenSType);
 
 								if (laenderschluessel != -1)
 								{
@@ -215,35 +215,35 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToLohnImport
 			// Ausnahme: Grösseres Mapping
 			else if (!string.IsNullOrWhiteSpace(model.Name) && model.Name.Equals("Hauptbeschaeftigung", StringComparison.OrdinalIgnoreCase))
 			{
-				var v = true;
-				var t = GetEnumerationValue(model).ToEnum<HauptbeschaeftigungSType>(out v);
+				var hauptbeschaeftigungSpecified = true;
+				var hauptbeschaeftigung = GetEnumerationValue(model).ToEnum<HauptbeschaeftigungSType>(out hauptbeschaeftigungSpecified);
 
-				if (v)
+				if (hauptbeschaeftigungSpecified)
 				{
-					var a = default(string);
+					var importValue = default(string);
 
-					switch (t)
+					switch (hauptbeschaeftigung)
 					{
 						case HauptbeschaeftigungSType.J:
 						{
-							a = string.Empty;
+							importValue = string.Empty;
 							break;
 						}
 						case HauptbeschaeftigungSType.N:
 						{
-							a = "0";
+							importValue = "0";
 							break;
 						}
 						case HauptbeschaeftigungSType.Y:
 						{
-							a = "1";
+							importValue = "1";
 							break;
 						}
 					}
 
-					if (a != null)
+					if (importValue != null)
 					{
-						imports.Add(new Import(model.ImportName, a));
+						imports.Add(new Import(model.ImportName, importValue));
 						return;
 					}
 				}
