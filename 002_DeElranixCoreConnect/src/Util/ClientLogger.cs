@@ -86,7 +86,7 @@ namespace De.Elranix.Core.Connect.Util
     {
       bool write;
       // Levels are cumulative. With Trace configured, Info and Trace messages are written but
-      // Debug is dropped, while None or any other value writes nothing.
+      // Debug is dropped, while Off or any other value writes nothing.
       switch (level)
       {
         case LoggerLevel.Info:
