@@ -62,7 +62,7 @@ namespace De.Elranix.Core.Connect.Document
             {
                 // True only means content is non-null; it says nothing about validity, which is
                 // known only after Validate.
-                return !(this.content == null);
+                return this.content != null;
             }
         }
         private bool validateAtSetting;
