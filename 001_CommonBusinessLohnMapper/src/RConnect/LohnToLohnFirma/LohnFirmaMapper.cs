@@ -20,7 +20,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToLohnFirma
 
 		public override T Map()
 		{
-			LohnFirma lohnkonto = (LohnFirma)MapLazy();
+			LohnFirma lohnFirma = (LohnFirma)MapLazy();
 
 			List<LohnFirmaBetrieb> betriebList = new List<LohnFirmaBetrieb>();
 
@@ -40,14 +40,14 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToLohnFirma
 
 			betriebList.AddRange(this._betriebsstaettenMapper.MapToList());
 
-			lohnkonto.Betrieb = betriebList.ToArray();
+			lohnFirma.Betrieb = betriebList.ToArray();
 
-			return (T)(object)lohnkonto;
+			return (T)(object)lohnFirma;
 		}
 
 		public override T MapLazy()
 		{
-			LohnFirma lohnkonto = new LohnFirma();
+			LohnFirma lohnFirma = new LohnFirma();
 
 			ILohnProjekt project = Mandant.GetProject(ProjektSachgebiet.Lohn, 0) as ILohnProjekt;
 
@@ -55,63 +55,63 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToLohnFirma
 			{
 				DateTime monat = this.Abrechnungsmonat;
 
-				lohnkonto.IndivLAPlan = new LohnFirmaIndivLAPlan()
+				lohnFirma.IndivLAPlan = new LohnFirmaIndivLAPlan()
 				{
 					Nummer = project.GetIndividuellenLAPlan(monat.AddMonths(1)).ToString()
 				};
 
-				lohnkonto.Bearbeitungsmonat = monat;
+				lohnFirma.Bearbeitungsmonat = monat;
 
 				//$Name1
-				lohnkonto.Bezeichnung1 = Firma.GetDaten("Name1");
+				lohnFirma.Bezeichnung1 = Firma.GetDaten("Name1");
 
 				//$Name2
-				lohnkonto.Bezeichnung2 = Firma.GetDaten("Name2");
+				lohnFirma.Bezeichnung2 = Firma.GetDaten("Name2");
 
 				//$Branche
-				lohnkonto.Branche = Firma.GetDaten("Branche");
+				lohnFirma.Branche = Firma.GetDaten("Branche");
 
 				//$Strasse
-				lohnkonto.Strasse = Firma.GetDaten("Strasse");
+				lohnFirma.Strasse = Firma.GetDaten("Strasse");
 
 				//$Ort
-				lohnkonto.Ort = Firma.GetDaten("Ort");
+				lohnFirma.Ort = Firma.GetDaten("Ort");
 
 				//$PLZ
-				lohnkonto.PLZ = Firma.GetDaten("PLZ");
+				lohnFirma.PLZ = Firma.GetDaten("PLZ");
 
 				//$Bundesland
-				lohnkonto.Bundesland = Firma.GetDaten("Bundesland");
+				lohnFirma.Bundesland = Firma.GetDaten("Bundesland");
 
 				//$Laenderkennz
-				lohnkonto.Land = Firma.GetDaten("Laenderkennz");
+				lohnFirma.Land = Firma.GetDaten("Laenderkennz");
 
 				//$MandantGeschaeftspartnerTel1
-				lohnkonto.Telefon = Firma.GetDaten("MandantGeschaeftspartnerTel1");
+				lohnFirma.Telefon = Firma.GetDaten("MandantGeschaeftspartnerTel1");
 
 				//$MandantGeschaeftspartnerMobil
-				lohnkonto.Mobiltelefon = Firma.GetDaten("MandantGeschaeftspartnerMobil");
+				lohnFirma.Mobiltelefon = Firma.GetDaten("MandantGeschaeftspartnerMobil");
 
 				//$MandantGeschaeftspartnerFax
-				lohnkonto.Fax = Firma.GetDaten("MandantGeschaeftspartnerFax");
+				lohnFirma.Fax = Firma.GetDaten("MandantGeschaeftspartnerFax");
 
 				//$MandantGeschaeftspartnerEmail
-				lohnkonto.Email = Firma.GetDaten("MandantGeschaeftspartnerEmail");
+				lohnFirma.Email = Firma.GetDaten("MandantGeschaeftspartnerEmail");
 
-				lohnkonto.WirtschaftsbereichSpecified = false;
+				lohnFirma.WirtschaftsbereichSpecified = false;
 
 				int wirtschaftsbereich;
 
 				if (int.TryParse(Firma.GetDaten("Wirtschaftsbereich"), out wirtschaftsbereich) && wirtschaftsbereich > 0)
 				{
-					lohnkonto.Wirtschaftsbereich = (LohnFirmaWirtschaftsbereich)wirtschaftsbereich;
-					lohnkonto.WirtschaftsbereichSpecified = true;
+					lohnFirma.Wirtschaftsbereich = (LohnFirmaWirtschaftsbereich)wirtschaftsbereich;
+					lohnFirma.WirtschaftsbereichSpecified = true;
 				}
 
-				lohnkonto.supportsBewegungsdatenForNeueMitarbeiter = true;
-				lohnkonto.supportsBewegungsdatenForNeueMitarbeiterSpecified = true;
+				lohnFirma.supportsBewegungsdatenForNeueMitarbeiter = true;
+				lohnFirma.supportsBewegungsdatenForNeueMitarbeiterSpecified = true;
 
-				lohnkonto.features = new LohnFirmaFeature[]
+				lohnFirma.features = new LohnFirmaFeature[]
 				{
 					new LohnFirmaFeature() 
 					{ 
@@ -135,11 +135,11 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToLohnFirma
 					}
 				};
 
-				lohnkonto.Lohnprogramm = LohnFirmaLohnprogramm.Item50;
-				lohnkonto.LohnprogrammSpecified = true;
+				lohnFirma.Lohnprogramm = LohnFirmaLohnprogramm.Item50;
+				lohnFirma.LohnprogrammSpecified = true;
 			}
 
-			return (T)(object)lohnkonto;
+			return (T)(object)lohnFirma;
 		}
 	}
 }

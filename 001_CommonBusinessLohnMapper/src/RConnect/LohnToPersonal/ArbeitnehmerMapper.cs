@@ -35,13 +35,13 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         public override T Map()
         {
-            var verify = (PersonalKundeMandantArbeitnehmer)MapLazy();
-            verify.Lohnkonto = _lohnkontoMapper.MapToArray();
+            var arbeitnehmer = (PersonalKundeMandantArbeitnehmer)MapLazy();
+            arbeitnehmer.Lohnkonto = _lohnkontoMapper.MapToArray();
 
             bool hasValue;
 
             // $VWLEmpfaenger#1 ... $VWLEnde#1
-            verify.Vwl1 = new PersonalKundeMandantArbeitnehmerVwl1()
+            arbeitnehmer.Vwl1 = new PersonalKundeMandantArbeitnehmerVwl1()
             {
                 Empfaenger = PersonalVersion.Daten("VWLEmpfaenger#1"),
                 Vertragsnummer = PersonalVersion.Daten("VWLVertragsnr#1"),
@@ -55,7 +55,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
             };
 
             // $VWLEmpfaenger#2 ... $VWLEnde#2
-            verify.Vwl2 = new PersonalKundeMandantArbeitnehmerVwl2()
+            arbeitnehmer.Vwl2 = new PersonalKundeMandantArbeitnehmerVwl2()
             {
                 Empfaenger = PersonalVersion.Daten("VWLEmpfaenger#2"),
                 Vertragsnummer = PersonalVersion.Daten("VWLVertragsnr#2"),
@@ -69,7 +69,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
             };
 
             // $VWLEmpfaenger#3 ... $VWLEnde#3
-            verify.Vwl3 = new PersonalKundeMandantArbeitnehmerVwl3()
+            arbeitnehmer.Vwl3 = new PersonalKundeMandantArbeitnehmerVwl3()
             {
                 Empfaenger = PersonalVersion.Daten("VWLEmpfaenger#3"),
                 Vertragsnummer = PersonalVersion.Daten("VWLVertragsnr#3"),
@@ -82,7 +82,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
                 Bankverbindung = MapVwlBankverbindung(3)
             };
 
-            return (T)Convert.ChangeType(value: verify, conversionType: typeof(T));
+            return (T)Convert.ChangeType(value: arbeitnehmer, conversionType: typeof(T));
         }
 
         public override T MapLazy()
@@ -101,8 +101,8 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         internal PersonalKundeMandantArbeitnehmer[] MapToArray()
         {
-            List<PersonalKundeMandantArbeitnehmer> verify = new List<PersonalKundeMandantArbeitnehmer>() { (PersonalKundeMandantArbeitnehmer)Map() };
-            return verify.ToArray();
+            List<PersonalKundeMandantArbeitnehmer> arbeitnehmer = new List<PersonalKundeMandantArbeitnehmer>() { (PersonalKundeMandantArbeitnehmer)Map() };
+            return arbeitnehmer.ToArray();
         }
 
         /// <summary>

@@ -32,40 +32,40 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         public override T MapLazy()
         {
-            var verify = new PersonalKundeMandantArbeitnehmerLohnkontoGeburtsdaten();
+            var geburtsdaten = new PersonalKundeMandantArbeitnehmerLohnkontoGeburtsdaten();
 
-            verify.Geburtsname = PersonalVersion.Daten("GebName");
-            bool hasValue;
-            string directValue = PersonalVersion.Daten("GebDatum");
+            geburtsdaten.Geburtsname = PersonalVersion.Daten("GebName");
+            bool geburtsdatumHasValue;
+            string gebDatum = PersonalVersion.Daten("GebDatum");
 
-            if (DateTimeExtension.IsValidDate(directValue) && directValue.StartsWith("0.0."))
+            if (DateTimeExtension.IsValidDate(gebDatum) && gebDatum.StartsWith("0.0."))
             {
-                verify.GeburtsdatumUnbekannt = new bool?(true);
-                verify.GeburtsdatumUnbekanntSpecified = true;
+                geburtsdaten.GeburtsdatumUnbekannt = new bool?(true);
+                geburtsdaten.GeburtsdatumUnbekanntSpecified = true;
             }
 
-            verify.Geburtsdatum = directValue.ToGeburtsdatum(out hasValue);
-            verify.GeburtsdatumSpecified = hasValue;
+            geburtsdaten.Geburtsdatum = gebDatum.ToGeburtsdatum(out geburtsdatumHasValue);
+            geburtsdaten.GeburtsdatumSpecified = geburtsdatumHasValue;
 
-            bool hasValue2;
-            verify.Geschlecht = PersonalVersion.Daten("Geschlecht").ToEnum<GeschlechtSType>(out hasValue2);
-            verify.GeschlechtSpecified = hasValue2;
+            bool geschlechtHasValue;
+            geburtsdaten.Geschlecht = PersonalVersion.Daten("Geschlecht").ToEnum<GeschlechtSType>(out geschlechtHasValue);
+            geburtsdaten.GeschlechtSpecified = geschlechtHasValue;
 
-            verify.Geburtsort = PersonalVersion.Daten("GebOrt");
+            geburtsdaten.Geburtsort = PersonalVersion.Daten("GebOrt");
 
-            bool hasValue3;
-            verify.Geburtsland = PersonalVersion.Daten("GebLand").ToLaenderkennzeichenSTypeFromLaenderschluessel(elementName: "Geburtsland", PersonalXsdDataProvider, out hasValue3);
-            verify.GeburtslandSpecified = hasValue3;
+            bool geburtslandHasValue;
+            geburtsdaten.Geburtsland = PersonalVersion.Daten("GebLand").ToLaenderkennzeichenSTypeFromLaenderschluessel(elementName: "Geburtsland", PersonalXsdDataProvider, out geburtslandHasValue);
+            geburtsdaten.GeburtslandSpecified = geburtslandHasValue;
 
-            bool hasValue5;
-            verify.Geburtsnamenszusatz = PersonalVersion.Daten("GebZusatz").ToEnum<NamenszusatzSType>(out hasValue5);
-            verify.GeburtsnamenszusatzSpecified = hasValue5;
+            bool geburtsnamenszusatzHasValue;
+            geburtsdaten.Geburtsnamenszusatz = PersonalVersion.Daten("GebZusatz").ToEnum<NamenszusatzSType>(out geburtsnamenszusatzHasValue);
+            geburtsdaten.GeburtsnamenszusatzSpecified = geburtsnamenszusatzHasValue;
 
-            bool hasValue6;
-            verify.Geburtsvorsatzwort = PersonalVersion.Daten("GebVorsatz").ToEnum<VorsatzwortSType>(out hasValue6);
-            verify.GeburtsvorsatzwortSpecified = hasValue6;
+            bool geburtsvorsatzwortHasValue;
+            geburtsdaten.Geburtsvorsatzwort = PersonalVersion.Daten("GebVorsatz").ToEnum<VorsatzwortSType>(out geburtsvorsatzwortHasValue);
+            geburtsdaten.GeburtsvorsatzwortSpecified = geburtsvorsatzwortHasValue;
 
-            return (T)Convert.ChangeType(value: verify, conversionType: typeof(T));
+            return (T)Convert.ChangeType(value: geburtsdaten, conversionType: typeof(T));
         }
 
         #endregion Methoden

@@ -36,7 +36,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
         /// </summary>
         public override T MapLazy()
         {
-            List<PersonalKundeMandantArbeitnehmerLohnkontoErfassung> verify = new List<PersonalKundeMandantArbeitnehmerLohnkontoErfassung>();
+            List<PersonalKundeMandantArbeitnehmerLohnkontoErfassung> erfassungen = new List<PersonalKundeMandantArbeitnehmerLohnkontoErfassung>();
 
             // $GM_Bezeichnung#0
             int count;
@@ -48,7 +48,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
                 bool zyklusHasValue;
 
                 // $GM_Bezeichnung#n, $GM_Betrag#n, $GM_Zyklus#n
-                verify.Add(new PersonalKundeMandantArbeitnehmerLohnkontoErfassung()
+                erfassungen.Add(new PersonalKundeMandantArbeitnehmerLohnkontoErfassung()
                 {
                     Bezeichnung = PersonalVersion.Daten($"{"GM_Bezeichnung"}#{position}"),
                     Betrag = PersonalVersion.Daten($"{"GM_Betrag"}#{position}").ToNullableDecimal(out betragHasValue),
@@ -58,7 +58,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
                 });
             }
 
-            return (T)verify.AsEnumerable();
+            return (T)erfassungen.AsEnumerable();
         }
 
         internal PersonalKundeMandantArbeitnehmerLohnkontoErfassung[] MapToArray()

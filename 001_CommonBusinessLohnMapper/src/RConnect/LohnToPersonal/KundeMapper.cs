@@ -33,10 +33,10 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         public override T Map()
         {
-            var verify = (PersonalKunde)MapLazy();
-            verify.Mandant = _mandantMapper.MapToArray();
+            var kunde = (PersonalKunde)MapLazy();
+            kunde.Mandant = _mandantMapper.MapToArray();
 
-            return (T)Convert.ChangeType(value: verify, conversionType: typeof(T));
+            return (T)Convert.ChangeType(value: kunde, conversionType: typeof(T));
         }
 
         public override T MapLazy()

@@ -59,111 +59,111 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         public override T Map()
         {
-            var verify = (PersonalKundeMandantArbeitnehmerLohnkonto)MapLazy();
-            verify.Name = _nameMapper.Map();
-            verify.Geburtsdaten = _geburtsdatenMapper.Map();
-            verify.Adresse = _adresseMapper.Map();
-            verify.Bankverbindung = _bankverbindungMapper.Map();
-            verify.SvDaten = _svDatenMapper.Map();
-            verify.Steuerdaten = _steuerdatenMapper.Map();
-            verify.Arbeitszeit = _arbeitszeitMapper.Map();
-            verify.Urlaub = _urlaubMapper.Map();
-            verify.Schwerbehinderung = _schwerbehinderungMapper.Map();
-            verify.Stundenlohn = _stundenlohnMapper.MapToArray();
-            verify.Gehaltsdaten = _gehaltsmodellErfassungMapper.MapToArray();
-            verify.Kostenrechnung = _kostenrechnungMapper.Map();
+            var lohnkonto = (PersonalKundeMandantArbeitnehmerLohnkonto)MapLazy();
+            lohnkonto.Name = _nameMapper.Map();
+            lohnkonto.Geburtsdaten = _geburtsdatenMapper.Map();
+            lohnkonto.Adresse = _adresseMapper.Map();
+            lohnkonto.Bankverbindung = _bankverbindungMapper.Map();
+            lohnkonto.SvDaten = _svDatenMapper.Map();
+            lohnkonto.Steuerdaten = _steuerdatenMapper.Map();
+            lohnkonto.Arbeitszeit = _arbeitszeitMapper.Map();
+            lohnkonto.Urlaub = _urlaubMapper.Map();
+            lohnkonto.Schwerbehinderung = _schwerbehinderungMapper.Map();
+            lohnkonto.Stundenlohn = _stundenlohnMapper.MapToArray();
+            lohnkonto.Gehaltsdaten = _gehaltsmodellErfassungMapper.MapToArray();
+            lohnkonto.Kostenrechnung = _kostenrechnungMapper.Map();
 
-            return (T)Convert.ChangeType(value: verify, conversionType: typeof(T));
+            return (T)Convert.ChangeType(value: lohnkonto, conversionType: typeof(T));
         }
 
         public override T MapLazy()
         {
-            var verify = new PersonalKundeMandantArbeitnehmerLohnkonto();
+            var lohnkonto = new PersonalKundeMandantArbeitnehmerLohnkonto();
 
             bool eintrittHasValue;
-            verify.Eintritt = PersonalVersion.Daten("Eintritt").ToNullableDateTime(out eintrittHasValue);
-            verify.EintrittSpecified = eintrittHasValue;
+            lohnkonto.Eintritt = PersonalVersion.Daten("Eintritt").ToNullableDateTime(out eintrittHasValue);
+            lohnkonto.EintrittSpecified = eintrittHasValue;
 
             bool austrittHasValue;
-            verify.Austritt = PersonalVersion.Daten("Austritt").ToNullableDateTime(out austrittHasValue);
-            verify.AustrittSpecified = austrittHasValue;
+            lohnkonto.Austritt = PersonalVersion.Daten("Austritt").ToNullableDateTime(out austrittHasValue);
+            lohnkonto.AustrittSpecified = austrittHasValue;
 
-            verify.Telefonnummer1 = PersonalVersion.Daten($"{"TelefonNummer"}#{1}");
-            verify.Telefonnummer2 = PersonalVersion.Daten($"{"TelefonNummer"}#{2}");
-            verify.Telefaxnummer = PersonalVersion.Daten($"{"FaxNummer"}#{1}");
-            verify.Mobil1 = PersonalVersion.Daten($"{"MobiltelefonNummer"}#{1}");
-            verify.Mobil2 = PersonalVersion.Daten($"{"MobiltelefonNummer"}#{2}");
-            verify.EMail1 = PersonalVersion.Daten($"{"EmailAdresse"}#{1}");
-            verify.EMail2 = PersonalVersion.Daten($"{"EmailAdresse"}#{2}");
+            lohnkonto.Telefonnummer1 = PersonalVersion.Daten($"{"TelefonNummer"}#{1}");
+            lohnkonto.Telefonnummer2 = PersonalVersion.Daten($"{"TelefonNummer"}#{2}");
+            lohnkonto.Telefaxnummer = PersonalVersion.Daten($"{"FaxNummer"}#{1}");
+            lohnkonto.Mobil1 = PersonalVersion.Daten($"{"MobiltelefonNummer"}#{1}");
+            lohnkonto.Mobil2 = PersonalVersion.Daten($"{"MobiltelefonNummer"}#{2}");
+            lohnkonto.EMail1 = PersonalVersion.Daten($"{"EmailAdresse"}#{1}");
+            lohnkonto.EMail2 = PersonalVersion.Daten($"{"EmailAdresse"}#{2}");
 
             bool staatsangehoerigkeitHasValue;
-            verify.Staatsangehoerigkeit = PersonalVersion.Daten("StaatsangehNr").ToEnumByXmlEnumAttribute<StaatsangehoerigkeitSType>(out staatsangehoerigkeitHasValue);
-            verify.StaatsangehoerigkeitSpecified = staatsangehoerigkeitHasValue;
+            lohnkonto.Staatsangehoerigkeit = PersonalVersion.Daten("StaatsangehNr").ToEnumByXmlEnumAttribute<StaatsangehoerigkeitSType>(out staatsangehoerigkeitHasValue);
+            lohnkonto.StaatsangehoerigkeitSpecified = staatsangehoerigkeitHasValue;
 
             bool familienstandHasValue;
-            verify.Familienstand = PersonalVersion.Daten("Familienstand").ToNullableBoolean(out familienstandHasValue);
-            verify.FamilienstandSpecified = familienstandHasValue;
+            lohnkonto.Familienstand = PersonalVersion.Daten("Familienstand").ToNullableBoolean(out familienstandHasValue);
+            lohnkonto.FamilienstandSpecified = familienstandHasValue;
 
             bool aufenthaltsgenehmigungVonHasValue;
-            verify.AufenthaltsgenehmigungVon = PersonalVersion.Daten("AufenthaltVon").ToNullableDateTime(out aufenthaltsgenehmigungVonHasValue);
-            verify.AufenthaltsgenehmigungVonSpecified = aufenthaltsgenehmigungVonHasValue;
+            lohnkonto.AufenthaltsgenehmigungVon = PersonalVersion.Daten("AufenthaltVon").ToNullableDateTime(out aufenthaltsgenehmigungVonHasValue);
+            lohnkonto.AufenthaltsgenehmigungVonSpecified = aufenthaltsgenehmigungVonHasValue;
 
             bool aufenthaltsgenehmigungBisHasValue;
-            verify.AufenthaltsgenehmigungBis = PersonalVersion.Daten("AufenthaltBis").ToNullableDateTime(out aufenthaltsgenehmigungBisHasValue);
-            verify.AufenthaltsgenehmigungBisSpecified = aufenthaltsgenehmigungBisHasValue;
+            lohnkonto.AufenthaltsgenehmigungBis = PersonalVersion.Daten("AufenthaltBis").ToNullableDateTime(out aufenthaltsgenehmigungBisHasValue);
+            lohnkonto.AufenthaltsgenehmigungBisSpecified = aufenthaltsgenehmigungBisHasValue;
 
             bool arbeitserlaubnisVonHasValue;
-            verify.ArbeitserlaubnisVon = PersonalVersion.Daten("ArbErlaubnVon").ToNullableDateTime(out arbeitserlaubnisVonHasValue);
-            verify.ArbeitserlaubnisVonSpecified = arbeitserlaubnisVonHasValue;
+            lohnkonto.ArbeitserlaubnisVon = PersonalVersion.Daten("ArbErlaubnVon").ToNullableDateTime(out arbeitserlaubnisVonHasValue);
+            lohnkonto.ArbeitserlaubnisVonSpecified = arbeitserlaubnisVonHasValue;
 
             bool arbeitserlaubnisBisHasValue;
-            verify.ArbeitserlaubnisBis = PersonalVersion.Daten("ArbErlaubnBis").ToNullableDateTime(out arbeitserlaubnisBisHasValue);
-            verify.ArbeitserlaubnisBisSpecified = arbeitserlaubnisBisHasValue;
+            lohnkonto.ArbeitserlaubnisBis = PersonalVersion.Daten("ArbErlaubnBis").ToNullableDateTime(out arbeitserlaubnisBisHasValue);
+            lohnkonto.ArbeitserlaubnisBisSpecified = arbeitserlaubnisBisHasValue;
 
             bool immatrikulationVonHasValue;
-            verify.ImmatrikulationVon = PersonalVersion.Daten("ImmatrikuliertVon").ToNullableDateTime(out immatrikulationVonHasValue);
-            verify.ImmatrikulationVonSpecified = immatrikulationVonHasValue;
+            lohnkonto.ImmatrikulationVon = PersonalVersion.Daten("ImmatrikuliertVon").ToNullableDateTime(out immatrikulationVonHasValue);
+            lohnkonto.ImmatrikulationVonSpecified = immatrikulationVonHasValue;
 
             bool immatrikulationBisHasValue;
-            verify.ImmatrikulationBis = PersonalVersion.Daten("ImmatrikuliertBis").ToNullableDateTime(out immatrikulationBisHasValue);
-            verify.ImmatrikulationBisSpecified = immatrikulationBisHasValue;
+            lohnkonto.ImmatrikulationBis = PersonalVersion.Daten("ImmatrikuliertBis").ToNullableDateTime(out immatrikulationBisHasValue);
+            lohnkonto.ImmatrikulationBisSpecified = immatrikulationBisHasValue;
 
             bool hauptbeschaeftigungHasValue;
             
             var nebenbeschäftigung = PersonalVersion.Daten("Nebenbeschaeftigung").ToNullableBoolean(out hauptbeschaeftigungHasValue);
 
             if (!nebenbeschäftigung.HasValue)
-                verify.Hauptbeschaeftigung = HauptbeschaeftigungSType.Position1_Bestand;
+                lohnkonto.Hauptbeschaeftigung = HauptbeschaeftigungSType.Position1_Bestand;
             else if (!nebenbeschäftigung.Value)
-                verify.Hauptbeschaeftigung = HauptbeschaeftigungSType.Position2_BeiDemHauptTaetigkeiten;
+                lohnkonto.Hauptbeschaeftigung = HauptbeschaeftigungSType.Position2_BeiDemHauptTaetigkeiten;
             else
-                verify.Hauptbeschaeftigung = HauptbeschaeftigungSType.Position3_Nebenbeschaeftigung;
+                lohnkonto.Hauptbeschaeftigung = HauptbeschaeftigungSType.Position3_Nebenbeschaeftigung;
 
-            verify.HauptbeschaeftigungSpecified = hauptbeschaeftigungHasValue;
+            lohnkonto.HauptbeschaeftigungSpecified = hauptbeschaeftigungHasValue;
 
             bool auszahlungsartHasValue;
-            verify.Auszahlungsart = PersonalVersion.Daten("ZahlungsartPZ").ToEnum<AuszahlungsartSType>(out auszahlungsartHasValue);
-            verify.AuszahlungsartSpecified = auszahlungsartHasValue;
+            lohnkonto.Auszahlungsart = PersonalVersion.Daten("ZahlungsartPZ").ToEnum<AuszahlungsartSType>(out auszahlungsartHasValue);
+            lohnkonto.AuszahlungsartSpecified = auszahlungsartHasValue;
 
             bool rentenversBefreiungsbescheinigungHasValue;
-            verify.hasRVBefreiungsbescheinigung = PersonalVersion.Daten("BefreiungRV2013").ToNullableBoolean(out rentenversBefreiungsbescheinigungHasValue);
-            verify.hasRVBefreiungsbescheinigungSpecified = rentenversBefreiungsbescheinigungHasValue;
+            lohnkonto.hasRVBefreiungsbescheinigung = PersonalVersion.Daten("BefreiungRV2013").ToNullableBoolean(out rentenversBefreiungsbescheinigungHasValue);
+            lohnkonto.hasRVBefreiungsbescheinigungSpecified = rentenversBefreiungsbescheinigungHasValue;
 
-            verify.BetriebBetriebsnummer = PersonalVersion.Daten("AbwBetriebsstaette");
-            verify.BetriebBezeichnung = PersonalVersion.Daten("AbwBetriebsstaetteBez");
+            lohnkonto.BetriebBetriebsnummer = PersonalVersion.Daten("AbwBetriebsstaette");
+            lohnkonto.BetriebBezeichnung = PersonalVersion.Daten("AbwBetriebsstaetteBez");
 
             bool verguetungsmodellHasValue;
-            verify.Verguetungsmodell = PersonalVersion.Daten("VergModell").ToEnum<VerguetungsmodellSType>(out verguetungsmodellHasValue);
-            verify.VerguetungsmodellSpecified = verguetungsmodellHasValue;
-            verify.Gehaltsmodell = PersonalVersion.Daten("Gehaltsmodell");
+            lohnkonto.Verguetungsmodell = PersonalVersion.Daten("VergModell").ToEnum<VerguetungsmodellSType>(out verguetungsmodellHasValue);
+            lohnkonto.VerguetungsmodellSpecified = verguetungsmodellHasValue;
+            lohnkonto.Gehaltsmodell = PersonalVersion.Daten("Gehaltsmodell");
 
-            return (T)Convert.ChangeType(value: verify, conversionType: typeof(T));
+            return (T)Convert.ChangeType(value: lohnkonto, conversionType: typeof(T));
         }
 
         internal PersonalKundeMandantArbeitnehmerLohnkonto[] MapToArray()
         {
-            List<PersonalKundeMandantArbeitnehmerLohnkonto> verify = new List<PersonalKundeMandantArbeitnehmerLohnkonto>() { (PersonalKundeMandantArbeitnehmerLohnkonto)Map() };
-            return verify.ToArray();
+            List<PersonalKundeMandantArbeitnehmerLohnkonto> lohnkonto = new List<PersonalKundeMandantArbeitnehmerLohnkonto>() { (PersonalKundeMandantArbeitnehmerLohnkonto)Map() };
+            return lohnkonto.ToArray();
         }
 
         #endregion Methoden

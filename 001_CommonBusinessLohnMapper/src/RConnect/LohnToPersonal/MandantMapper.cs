@@ -34,10 +34,10 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         public override T Map()
         {
-            var verify = (PersonalKundeMandant)MapLazy();
-            verify.Arbeitnehmer = _arbeitnehmerMapper.MapToArray();
+            var mandant = (PersonalKundeMandant)MapLazy();
+            mandant.Arbeitnehmer = _arbeitnehmerMapper.MapToArray();
 
-            return (T)Convert.ChangeType(value: verify, conversionType: typeof(T));
+            return (T)Convert.ChangeType(value: mandant, conversionType: typeof(T));
         }
 
         public override T MapLazy()
@@ -53,8 +53,8 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         internal PersonalKundeMandant[] MapToArray()
         {
-            List<PersonalKundeMandant> verify = new List<PersonalKundeMandant>() { (PersonalKundeMandant)Map() };
-            return verify.ToArray();
+            List<PersonalKundeMandant> mandant = new List<PersonalKundeMandant>() { (PersonalKundeMandant)Map() };
+            return mandant.ToArray();
         }
 
         #endregion Methoden

@@ -33,10 +33,10 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         public override T Map()
         {
-            var verify = (Personal)MapLazy();
-            verify.Kunde = _kundeMapper.Map();
+            var personal = (Personal)MapLazy();
+            personal.Kunde = _kundeMapper.Map();
 
-            return (T)Convert.ChangeType(value: verify, conversionType: typeof(T));
+            return (T)Convert.ChangeType(value: personal, conversionType: typeof(T));
         }
 
         public override T MapLazy()

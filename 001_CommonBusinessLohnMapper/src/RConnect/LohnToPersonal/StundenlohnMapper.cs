@@ -36,7 +36,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
         /// </summary>
         public override T MapLazy()
         {
-            List<PersonalKundeMandantArbeitnehmerLohnkontoStundenlohn> verify = new List<PersonalKundeMandantArbeitnehmerLohnkontoStundenlohn>();
+            List<PersonalKundeMandantArbeitnehmerLohnkontoStundenlohn> stundenloehne = new List<PersonalKundeMandantArbeitnehmerLohnkontoStundenlohn>();
 
             // $Lohnsatz#1
             bool betragHasValue;
@@ -44,14 +44,14 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
             if (betrag.HasValue)
             {
-                verify.Add(new PersonalKundeMandantArbeitnehmerLohnkontoStundenlohn()
+                stundenloehne.Add(new PersonalKundeMandantArbeitnehmerLohnkontoStundenlohn()
                 {
                     Betrag = betrag,
                     BetragSpecified = betragHasValue
                 });
             }
 
-            return (T)verify.AsEnumerable();
+            return (T)stundenloehne.AsEnumerable();
         }
 
         internal PersonalKundeMandantArbeitnehmerLohnkontoStundenlohn[] MapToArray()
