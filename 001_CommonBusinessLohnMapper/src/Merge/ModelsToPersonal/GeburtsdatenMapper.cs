@@ -36,14 +36,14 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
         public override T MapLazy()
         {
-            var personal = new PersonalKundeMandantArbeitnehmerLohnkontoGeburtsdaten();
+            var geburtsdaten = new PersonalKundeMandantArbeitnehmerLohnkontoGeburtsdaten();
             MergeModel model = null;
 
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Geburtsdatum"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Geburtsdatum = model.ValueUse.ToNullableDateTime(out bool geburtsdatumSpecified);
-                personal.GeburtsdatumSpecified = geburtsdatumSpecified;
+                geburtsdaten.Geburtsdatum = model.ValueUse.ToNullableDateTime(out bool geburtsdatumSpecified);
+                geburtsdaten.GeburtsdatumSpecified = geburtsdatumSpecified;
 
                 model = null;
             }
@@ -51,7 +51,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Geburtsname"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Geburtsname = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
+                geburtsdaten.Geburtsname = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
 
                 model = null;
             }
@@ -59,7 +59,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Geburtsort"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Geburtsort = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
+                geburtsdaten.Geburtsort = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
 
                 model = null;
             }
@@ -67,8 +67,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Geburtsland"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Geburtsland = model.ValueUse.ToLaenderkennzeichenSType("Geburtsland", this.PersonalXsdDataProvider, out bool geburtslandSpecified);
-                personal.GeburtslandSpecified = geburtslandSpecified;
+                geburtsdaten.Geburtsland = model.ValueUse.ToLaenderkennzeichenSType("Geburtsland", this.PersonalXsdDataProvider, out bool geburtslandSpecified);
+                geburtsdaten.GeburtslandSpecified = geburtslandSpecified;
 
                 model = null;
             }
@@ -76,8 +76,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Geschlecht"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Geschlecht = this.GetEnumerationValue(model).ToEnum<GeschlechtSType>(out bool geschlechtSpecified);
-                personal.GeschlechtSpecified = geschlechtSpecified;
+                geburtsdaten.Geschlecht = this.GetEnumerationValue(model).ToEnum<GeschlechtSType>(out bool geschlechtSpecified);
+                geburtsdaten.GeschlechtSpecified = geschlechtSpecified;
 
                 model = null;
             }
@@ -85,8 +85,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Geburtsnamenszusatz"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Geburtsnamenszusatz = model.ValueUse.ToEnum<NamenszusatzSType>(out bool geburtsnamenszusatzSpecified);
-                personal.GeburtsnamenszusatzSpecified = geburtsnamenszusatzSpecified;
+                geburtsdaten.Geburtsnamenszusatz = model.ValueUse.ToEnum<NamenszusatzSType>(out bool geburtsnamenszusatzSpecified);
+                geburtsdaten.GeburtsnamenszusatzSpecified = geburtsnamenszusatzSpecified;
 
                 model = null;
             }
@@ -94,13 +94,13 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Geburtsvorsatzwort"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Geburtsvorsatzwort = model.ValueUse.ToEnum<VorsatzwortSType>(out bool geburtsvorsatzwortSpecified);
-                personal.GeburtsvorsatzwortSpecified = geburtsvorsatzwortSpecified;
+                geburtsdaten.Geburtsvorsatzwort = model.ValueUse.ToEnum<VorsatzwortSType>(out bool geburtsvorsatzwortSpecified);
+                geburtsdaten.GeburtsvorsatzwortSpecified = geburtsvorsatzwortSpecified;
 
                 model = null;
             }
 
-            return (T)(object)personal;
+            return (T)(object)geburtsdaten;
         }
 
         #endregion

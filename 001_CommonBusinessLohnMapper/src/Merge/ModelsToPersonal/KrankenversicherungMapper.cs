@@ -36,14 +36,14 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
         public override T MapLazy()
         {
-            var personal = new PersonalKundeMandantArbeitnehmerLohnkontoSvDatenKrankenversicherung();
+            var krankenversicherung = new PersonalKundeMandantArbeitnehmerLohnkontoSvDatenKrankenversicherung();
             MergeModel model = null;
 
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"KvPrvGesamtbeitrag"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.KvPrvGesamtbeitrag = model.ValueUse.ToNullableDecimal(out bool kvPrvGesamtbeitragSpecified);
-                personal.KvPrvGesamtbeitragSpecified = kvPrvGesamtbeitragSpecified;
+                krankenversicherung.KvPrvGesamtbeitrag = model.ValueUse.ToNullableDecimal(out bool kvPrvGesamtbeitragSpecified);
+                krankenversicherung.KvPrvGesamtbeitragSpecified = kvPrvGesamtbeitragSpecified;
 
                 model = null;
             }
@@ -51,8 +51,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"Basisabsicherung"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.Basisabsicherung = model.ValueUse.ToNullableDecimal(out bool basisabsicherungSpecified);
-                personal.BasisabsicherungSpecified = basisabsicherungSpecified;
+                krankenversicherung.Basisabsicherung = model.ValueUse.ToNullableDecimal(out bool basisabsicherungSpecified);
+                krankenversicherung.BasisabsicherungSpecified = basisabsicherungSpecified;
 
                 model = null;
             }
@@ -60,13 +60,13 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = this.Models.Where(p => p != null && p.Id.Equals($"{this.ModelId}.{"KvSchluessel"}")).SingleOrDefault();
             if (model != null)
             {
-                personal.KvSchluessel = this.GetEnumerationValue(model).ToEnumByXmlEnumAttribute<KvSchluesselSType>(out bool kvSchluesselSpecified);
-                personal.KvSchluesselSpecified = kvSchluesselSpecified;
+                krankenversicherung.KvSchluessel = this.GetEnumerationValue(model).ToEnumByXmlEnumAttribute<KvSchluesselSType>(out bool kvSchluesselSpecified);
+                krankenversicherung.KvSchluesselSpecified = kvSchluesselSpecified;
 
                 model = null;
             }
 
-            return (T)(object)personal;
+            return (T)(object)krankenversicherung;
         }
 
         #endregion

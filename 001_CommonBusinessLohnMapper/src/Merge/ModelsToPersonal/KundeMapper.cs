@@ -34,11 +34,11 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
         public override T Map()
         {
-            var personal = (PersonalKunde)this.MapLazy();
+            var kunde = (PersonalKunde)this.MapLazy();
 
-            personal.Mandant = this._mandantMapper.MapToArray();
+            kunde.Mandant = this._mandantMapper.MapToArray();
 
-            return (T)(object)personal;
+            return (T)(object)kunde;
         }
 
         #endregion

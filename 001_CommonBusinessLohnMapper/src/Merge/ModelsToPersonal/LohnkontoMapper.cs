@@ -285,12 +285,12 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
     internal PersonalKundeMandantArbeitnehmerLohnkonto[] MapToArray()
     {
-      List<PersonalKundeMandantArbeitnehmerLohnkonto> personalKundeMandantArbeitnehmerLohnkonto =
+      List<PersonalKundeMandantArbeitnehmerLohnkonto> lohnkonten =
         new List<PersonalKundeMandantArbeitnehmerLohnkonto>();
 
-      personalKundeMandantArbeitnehmerLohnkonto.Add((PersonalKundeMandantArbeitnehmerLohnkonto)Map());
+      lohnkonten.Add((PersonalKundeMandantArbeitnehmerLohnkonto)Map());
 
-      return personalKundeMandantArbeitnehmerLohnkonto.ToArray();
+      return lohnkonten.ToArray();
     }
   }
 }

@@ -42,11 +42,11 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
     internal PersonalKundeMandant[] MapToArray()
     {
-      List<PersonalKundeMandant> mandant = new List<PersonalKundeMandant>();
+      List<PersonalKundeMandant> mandanten = new List<PersonalKundeMandant>();
 
-      mandant.Add((PersonalKundeMandant)Map());
+      mandanten.Add((PersonalKundeMandant)Map());
 
-      return mandant.ToArray();
+      return mandanten.ToArray();
     }
   }
 }

@@ -42,8 +42,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.SbPersonengruppe = GetEnumerationValue(model).ToEnum<SBPersonengruppeSType>(out bool sbPersonengruppe);
-                instance.SbPersonengruppeSpecified = sbPersonengruppe;
+                instance.SbPersonengruppe = GetEnumerationValue(model).ToEnum<SBPersonengruppeSType>(out bool sbPersonengruppeSpecified);
+                instance.SbPersonengruppeSpecified = sbPersonengruppeSpecified;
 
                 model = null;
             }
@@ -52,8 +52,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.SbWochenarbeitszeit = GetEnumerationValue(model).ToEnum<SBWochenarbeitszeitSType>(out bool sbWochenarbeitszeit);
-                instance.SbWochenarbeitszeitSpecified = sbWochenarbeitszeit;
+                instance.SbWochenarbeitszeit = GetEnumerationValue(model).ToEnum<SBWochenarbeitszeitSType>(out bool sbWochenarbeitszeitSpecified);
+                instance.SbWochenarbeitszeitSpecified = sbWochenarbeitszeitSpecified;
 
                 model = null;
             }
@@ -62,8 +62,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.Dienststelle = GetEnumerationValue(model).ToEnum<DienststelleSType>(out bool dienststelle);
-                instance.DienststelleSpecified = dienststelle;
+                instance.Dienststelle = GetEnumerationValue(model).ToEnum<DienststelleSType>(out bool dienststelleSpecified);
+                instance.DienststelleSpecified = dienststelleSpecified;
 
                 model = null;
             }
@@ -90,8 +90,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.SbGueltigAb = model.ValueUse.ToNullableDateTime(out bool sbGueltigAb);
-                instance.SbGueltigAbSpecified = sbGueltigAb;
+                instance.SbGueltigAb = model.ValueUse.ToNullableDateTime(out bool sbGueltigAbSpecified);
+                instance.SbGueltigAbSpecified = sbGueltigAbSpecified;
 
                 model = null;
             }
@@ -100,8 +100,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.SbGueltigBis = model.ValueUse.ToNullableDateTime(out bool sbGueltigBis);
-                instance.SbGueltigBisSpecified = sbGueltigBis;
+                instance.SbGueltigBis = model.ValueUse.ToNullableDateTime(out bool sbGueltigBisSpecified);
+                instance.SbGueltigBisSpecified = sbGueltigBisSpecified;
 
                 model = null;
             }
@@ -110,8 +110,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.SbAusbildungsbeginn = model.ValueUse.ToNullableDateTime(out bool sbAusbildungsbeginn);
-                instance.SbAusbildungsbeginnSpecified = sbAusbildungsbeginn;
+                instance.SbAusbildungsbeginn = model.ValueUse.ToNullableDateTime(out bool sbAusbildungsbeginnSpecified);
+                instance.SbAusbildungsbeginnSpecified = sbAusbildungsbeginnSpecified;
 
                 model = null;
             }
@@ -120,8 +120,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.SbAusbildungsende = model.ValueUse.ToNullableDateTime(out bool sbAusbildungsende);
-                instance.SbAusbildungsendeSpecified = sbAusbildungsende;
+                instance.SbAusbildungsende = model.ValueUse.ToNullableDateTime(out bool sbAusbildungsendeSpecified);
+                instance.SbAusbildungsendeSpecified = sbAusbildungsendeSpecified;
 
                 model = null;
             }

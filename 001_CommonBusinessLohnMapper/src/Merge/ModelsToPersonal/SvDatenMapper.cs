@@ -51,93 +51,93 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
 		public override T Map()
 		{
-			var s = MapLazy() as PersonalKundeMandantArbeitnehmerLohnkontoSvDaten;
+			var svDaten = MapLazy() as PersonalKundeMandantArbeitnehmerLohnkontoSvDaten;
 
-			s.Krankenversicherung = _krankenversicherungMapper.Map();
-			s.Pflegeversicherung = _pflegeversicherungMapper.Map();
-			s.Rentenversicherung = _rentenversicherungMapper.Map();
-			s.Arbeitslosenversicherung = _arbeitslosenversicherungMapper.Map();
-			s.Krankenkasse = _krankenkasseMapper.Map();
-			s.Versorgungswerk = _versorgungswerkMapper.Map();
+			svDaten.Krankenversicherung = _krankenversicherungMapper.Map();
+			svDaten.Pflegeversicherung = _pflegeversicherungMapper.Map();
+			svDaten.Rentenversicherung = _rentenversicherungMapper.Map();
+			svDaten.Arbeitslosenversicherung = _arbeitslosenversicherungMapper.Map();
+			svDaten.Krankenkasse = _krankenkasseMapper.Map();
+			svDaten.Versorgungswerk = _versorgungswerkMapper.Map();
 
-			return (T)(object)s;
+			return (T)(object)svDaten;
 		}
 
 		public override T MapLazy()
 		{
-			var r = new PersonalKundeMandantArbeitnehmerLohnkontoSvDaten();
+			var svDaten = new PersonalKundeMandantArbeitnehmerLohnkontoSvDaten();
 
 			var model = default(MergeModel);
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.SvNummer"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.SvNummer = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
+				svDaten.SvNummer = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Statuskennzeichen"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Statuskennzeichen = GetEnumerationValue(model).ToEnumByXmlEnumAttribute<StatuskennzeichenSType>(out bool b);
-				r.StatuskennzeichenSpecified = b;
+				svDaten.Statuskennzeichen = GetEnumerationValue(model).ToEnumByXmlEnumAttribute<StatuskennzeichenSType>(out bool statuskennzeichenSpecified);
+				svDaten.StatuskennzeichenSpecified = statuskennzeichenSpecified;
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Personengruppe"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Personengruppe = GetEnumerationValue(model).ToEnum<PersonengruppeSType>(out bool b);
-				r.PersonengruppeSpecified = b;
+				svDaten.Personengruppe = GetEnumerationValue(model).ToEnum<PersonengruppeSType>(out bool personengruppeSpecified);
+				svDaten.PersonengruppeSpecified = personengruppeSpecified;
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Taetigkeit"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Taetigkeit = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
+				svDaten.Taetigkeit = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.TaetigkeitBezeichnung"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.TaetigkeitBezeichnung = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
+				svDaten.TaetigkeitBezeichnung = model.ValueUse.IsNullOrWhiteSpaceToEmpty();
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Schulabschluss"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Schulabschluss = GetEnumerationValue(model).ToEnum<SchulabschlussSType>(out bool b);
-				r.SchulabschlussSpecified = b;
+				svDaten.Schulabschluss = GetEnumerationValue(model).ToEnum<SchulabschlussSType>(out bool schulabschlussSpecified);
+				svDaten.SchulabschlussSpecified = schulabschlussSpecified;
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Berufsausbildung"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Berufsausbildung = GetEnumerationValue(model).ToEnum<BerufsausbildungSType>(out bool b);
-				r.BerufsausbildungSpecified = b;
+				svDaten.Berufsausbildung = GetEnumerationValue(model).ToEnum<BerufsausbildungSType>(out bool berufsausbildungSpecified);
+				svDaten.BerufsausbildungSpecified = berufsausbildungSpecified;
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Arbeitnehmerueberlassung"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Arbeitnehmerueberlassung = GetEnumerationValue(model).ToEnum<ArbeitnehmerueberlassungSType>(out bool b);
-				r.ArbeitnehmerueberlassungSpecified = b;
+				svDaten.Arbeitnehmerueberlassung = GetEnumerationValue(model).ToEnum<ArbeitnehmerueberlassungSType>(out bool arbeitnehmerueberlassungSpecified);
+				svDaten.ArbeitnehmerueberlassungSpecified = arbeitnehmerueberlassungSpecified;
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Vertragsform"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Vertragsform = GetEnumerationValue(model).ToEnum<VertragsformSType>(out bool b);
-				r.VertragsformSpecified = b;
+				svDaten.Vertragsform = GetEnumerationValue(model).ToEnum<VertragsformSType>(out bool vertragsformSpecified);
+				svDaten.VertragsformSpecified = vertragsformSpecified;
 				model = default(MergeModel);
 			}
 
-			return r as T;
+			return svDaten as T;
 		}
 
 		#endregion Methods

@@ -34,26 +34,26 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
 		public override T MapLazy()
 		{
-			var r = new PersonalKundeMandantArbeitnehmerLohnkontoUrlaub();
+			var urlaub = new PersonalKundeMandantArbeitnehmerLohnkontoUrlaub();
 
 			var model = default(MergeModel);
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Urlaubsanspruch"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Urlaubsanspruch = model.ValueUse.ToNullableDecimal(out bool b);
-				r.UrlaubsanspruchSpecified = b;
+				urlaub.Urlaubsanspruch = model.ValueUse.ToNullableDecimal(out bool urlaubsanspruchSpecified);
+				urlaub.UrlaubsanspruchSpecified = urlaubsanspruchSpecified;
 				model = default(MergeModel);
 			}
 
 			model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Sonderurlaub"))?.SingleOrDefault();
 			if (model != null)
 			{
-				r.Sonderurlaub = model.ValueUse.ToNullableDecimal(out bool b);
-				r.SonderurlaubSpecified = b;
+				urlaub.Sonderurlaub = model.ValueUse.ToNullableDecimal(out bool sonderurlaubSpecified);
+				urlaub.SonderurlaubSpecified = sonderurlaubSpecified;
 				model = default(MergeModel);
 			}
 
-			return r as T;
+			return urlaub as T;
 		}
 
 		#endregion Methods

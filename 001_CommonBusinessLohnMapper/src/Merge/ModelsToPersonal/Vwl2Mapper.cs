@@ -71,8 +71,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.Sparbetrag = model.ValueUse.ToNullableDecimal(out bool sparbetrag);
-                instance.SparbetragSpecified = sparbetrag;
+                instance.Sparbetrag = model.ValueUse.ToNullableDecimal(out bool sparbetragSpecified);
+                instance.SparbetragSpecified = sparbetragSpecified;
 
                 model = null;
             }
@@ -81,8 +81,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.Zahlungsbeginn = model.ValueUse.ToNullableDateTime(out bool zahlungsbeginn);
-                instance.ZahlungsbeginnSpecified = zahlungsbeginn;
+                instance.Zahlungsbeginn = model.ValueUse.ToNullableDateTime(out bool zahlungsbeginnSpecified);
+                instance.ZahlungsbeginnSpecified = zahlungsbeginnSpecified;
 
                 model = null;
             }
@@ -91,8 +91,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
             if (model != null)
             {
-                instance.Zahlungsende = model.ValueUse.ToNullableDateTime(out bool zahlungsende);
-                instance.ZahlungsendeSpecified = zahlungsende;
+                instance.Zahlungsende = model.ValueUse.ToNullableDateTime(out bool zahlungsendeSpecified);
+                instance.ZahlungsendeSpecified = zahlungsendeSpecified;
 
                 model = null;
             }
