@@ -80,7 +80,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToLohnFirma
 
 					if ((gueltigBis == DateTime.MinValue) || (gueltigBis >= _abrechnungsMonat))
 					{
-						result.Add((LohnFirmaBetrieb)Map());
+						result.Add(Map());
 					}
 
 					progressEventArgs.Count = index + 1;

@@ -20,7 +20,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToLohnFirma
 
 		public override T Map()
 		{
-			LohnFirma lohnFirma = (LohnFirma)MapLazy();
+			LohnFirma lohnFirma = MapLazy();
 
 			List<LohnFirmaBetrieb> betriebList = new List<LohnFirmaBetrieb>();
 

@@ -101,8 +101,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         internal PersonalKundeMandantArbeitnehmer[] MapToArray()
         {
-            List<PersonalKundeMandantArbeitnehmer> arbeitnehmer = new List<PersonalKundeMandantArbeitnehmer>() { (PersonalKundeMandantArbeitnehmer)Map() };
-            return arbeitnehmer.ToArray();
+            return new List<PersonalKundeMandantArbeitnehmer>() { Map() }.ToArray();
         }
 
         /// <summary>

@@ -162,8 +162,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         internal PersonalKundeMandantArbeitnehmerLohnkonto[] MapToArray()
         {
-            List<PersonalKundeMandantArbeitnehmerLohnkonto> lohnkonto = new List<PersonalKundeMandantArbeitnehmerLohnkonto>() { (PersonalKundeMandantArbeitnehmerLohnkonto)Map() };
-            return lohnkonto.ToArray();
+            return new List<PersonalKundeMandantArbeitnehmerLohnkonto>() { Map() }.ToArray();
         }
 
         #endregion Methoden

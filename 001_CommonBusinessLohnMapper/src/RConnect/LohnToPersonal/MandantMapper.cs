@@ -53,8 +53,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
         internal PersonalKundeMandant[] MapToArray()
         {
-            List<PersonalKundeMandant> mandant = new List<PersonalKundeMandant>() { (PersonalKundeMandant)Map() };
-            return mandant.ToArray();
+            return new List<PersonalKundeMandant>() { Map() }.ToArray();
         }
 
         #endregion Methoden

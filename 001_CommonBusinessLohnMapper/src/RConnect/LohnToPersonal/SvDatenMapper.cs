@@ -29,7 +29,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
 		public override T Map()
 		{
-			PersonalKundeMandantArbeitnehmerLohnkontoSvDaten svDaten = (PersonalKundeMandantArbeitnehmerLohnkontoSvDaten)MapLazy();
+			PersonalKundeMandantArbeitnehmerLohnkontoSvDaten svDaten = MapLazy();
 
 			svDaten.Krankenversicherung = this._krankenversicherungMapper.Map();
 			svDaten.Pflegeversicherung = this._pflegeversicherungMapper.Map();
