@@ -69,6 +69,6 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             return arbeitnehmer as T;
         }
 
-        internal PersonalKundeMandantArbeitnehmer[] MapToArray() => new List<PersonalKundeMandantArbeitnehmer> { Map() as PersonalKundeMandantArbeitnehmer }.ToArray();
+        internal PersonalKundeMandantArbeitnehmer[] MapToArray() => new List<PersonalKundeMandantArbeitnehmer> { Map() }.ToArray();
     }
 }

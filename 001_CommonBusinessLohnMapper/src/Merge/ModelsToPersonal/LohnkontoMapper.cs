@@ -51,7 +51,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
     public override T Map()
     {
       PersonalKundeMandantArbeitnehmerLohnkonto personalKundeMandantArbeitnehmerLohnkonto =
-        (PersonalKundeMandantArbeitnehmerLohnkonto) MapLazy();
+        MapLazy();
 
       personalKundeMandantArbeitnehmerLohnkonto.Adresse = _adresseMapper.Map();
       personalKundeMandantArbeitnehmerLohnkonto.Arbeitszeit = _arbeitszeitMapper.Map();
@@ -288,7 +288,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
       List<PersonalKundeMandantArbeitnehmerLohnkonto> lohnkonten =
         new List<PersonalKundeMandantArbeitnehmerLohnkonto>();
 
-      lohnkonten.Add((PersonalKundeMandantArbeitnehmerLohnkonto)Map());
+      lohnkonten.Add(Map());
 
       return lohnkonten.ToArray();
     }

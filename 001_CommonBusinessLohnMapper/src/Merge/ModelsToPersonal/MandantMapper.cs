@@ -26,7 +26,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
     public override T Map()
     {
-      PersonalKundeMandant mandant = (PersonalKundeMandant) MapLazy();
+      PersonalKundeMandant mandant = MapLazy();
       mandant.Arbeitnehmer = _arbeitnehmerMapper.MapToArray();
 
       return (T) (object) mandant;
@@ -44,7 +44,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
     {
       List<PersonalKundeMandant> mandanten = new List<PersonalKundeMandant>();
 
-      mandanten.Add((PersonalKundeMandant)Map());
+      mandanten.Add(Map());
 
       return mandanten.ToArray();
     }

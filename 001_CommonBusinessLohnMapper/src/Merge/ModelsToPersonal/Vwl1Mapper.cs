@@ -36,7 +36,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
         public override T Map()
         {
-            PersonalKundeMandantArbeitnehmerVwl1 instance = (PersonalKundeMandantArbeitnehmerVwl1)MapLazy();
+            PersonalKundeMandantArbeitnehmerVwl1 instance = MapLazy();
 
             instance.Bankverbindung = _bankverbindungMapper.Map();
 

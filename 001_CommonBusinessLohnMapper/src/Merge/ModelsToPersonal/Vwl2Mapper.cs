@@ -36,7 +36,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
         public override T Map()
         {
-            PersonalKundeMandantArbeitnehmerVwl2 instance = (PersonalKundeMandantArbeitnehmerVwl2)MapLazy();
+            PersonalKundeMandantArbeitnehmerVwl2 instance = MapLazy();
 
             instance.Bankverbindung = _bankverbindungMapper.Map();
 

@@ -36,7 +36,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 
         public override T Map()
         {
-            PersonalKundeMandantArbeitnehmerVwl3 instance = (PersonalKundeMandantArbeitnehmerVwl3)MapLazy();
+            PersonalKundeMandantArbeitnehmerVwl3 instance = MapLazy();
 
             instance.Bankverbindung = _bankverbindungMapper.Map();
 
