@@ -72,10 +72,8 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
             model = Models.Where(p => p != null && p.Id.Equals($"{ModelId}.Lohnsteuerfaktor")).SingleOrDefault();
             if(model != null)
             {
-                decimal? nullableSpecified = 0;
-
                 instance.Lohnsteuerfaktor = (decimal)model.ValueUse;
-                instance.LohnsteuerfaktorSpecified = nullableSpecified.HasValue;
+                instance.LohnsteuerfaktorSpecified = true;
 
                 model = null;
             } 
