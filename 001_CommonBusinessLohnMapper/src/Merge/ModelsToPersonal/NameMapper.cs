@@ -10,7 +10,7 @@ namespace Common.Business.Lohn.Mapper.Merge.ModelsToPersonal
 {
     internal class NameMapper<T> : ModelsToPersonalMapper<T> where T : PersonalKundeMandantArbeitnehmerLohnkontoName
     {
-        #region Construcotr
+        #region Constructor
         internal NameMapper(string modelId, IEnumerable<MergeModel> models, IPersonalXsdDataProvider personalXsdDataProvider) : base(modelId, models, personalXsdDataProvider)
         {
 
