@@ -38,9 +38,9 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
             bool geburtsdatumHasValue;
             string gebDatum = PersonalVersion.Daten("GebDatum");
 
-            if (DateTimeExtension.IsValidDate(gebDatum) && gebDatum.StartsWith("0.0."))
+            if (DateTimeExtension.IsValidDate(gebDatum) && gebDatum.StartsWith(DateTimeExtension.YearMonthUnknownString))
             {
-                geburtsdaten.GeburtsdatumUnbekannt = new bool?(true);
+                geburtsdaten.GeburtsdatumUnbekannt = true;
                 geburtsdaten.GeburtsdatumUnbekanntSpecified = true;
             }
 

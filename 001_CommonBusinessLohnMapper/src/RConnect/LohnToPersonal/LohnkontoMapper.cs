@@ -88,13 +88,13 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
             lohnkonto.Austritt = PersonalVersion.Daten("Austritt").ToNullableDateTime(out austrittHasValue);
             lohnkonto.AustrittSpecified = austrittHasValue;
 
-            lohnkonto.Telefonnummer1 = PersonalVersion.Daten($"{"TelefonNummer"}#{1}");
-            lohnkonto.Telefonnummer2 = PersonalVersion.Daten($"{"TelefonNummer"}#{2}");
-            lohnkonto.Telefaxnummer = PersonalVersion.Daten($"{"FaxNummer"}#{1}");
-            lohnkonto.Mobil1 = PersonalVersion.Daten($"{"MobiltelefonNummer"}#{1}");
-            lohnkonto.Mobil2 = PersonalVersion.Daten($"{"MobiltelefonNummer"}#{2}");
-            lohnkonto.EMail1 = PersonalVersion.Daten($"{"EmailAdresse"}#{1}");
-            lohnkonto.EMail2 = PersonalVersion.Daten($"{"EmailAdresse"}#{2}");
+            lohnkonto.Telefonnummer1 = PersonalVersion.Daten("TelefonNummer#1");
+            lohnkonto.Telefonnummer2 = PersonalVersion.Daten("TelefonNummer#2");
+            lohnkonto.Telefaxnummer = PersonalVersion.Daten("FaxNummer#1");
+            lohnkonto.Mobil1 = PersonalVersion.Daten("MobiltelefonNummer#1");
+            lohnkonto.Mobil2 = PersonalVersion.Daten("MobiltelefonNummer#2");
+            lohnkonto.EMail1 = PersonalVersion.Daten("EmailAdresse#1");
+            lohnkonto.EMail2 = PersonalVersion.Daten("EmailAdresse#2");
 
             bool staatsangehoerigkeitHasValue;
             lohnkonto.Staatsangehoerigkeit = PersonalVersion.Daten("StaatsangehNr").ToEnumByXmlEnumAttribute<StaatsangehoerigkeitSType>(out staatsangehoerigkeitHasValue);
