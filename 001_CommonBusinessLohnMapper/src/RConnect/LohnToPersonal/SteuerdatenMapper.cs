@@ -35,14 +35,14 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
 			bool hasFaktor = false;
 
-			decimal decValue;
+			decimal lohnsteuerfaktor;
 
 			if (steuerdaten.Lohnsteuerklasse == LohnsteuerklasseSType.Item4)
 			{
 				hasFaktor = true;
-				decValue = 0;
-				decimal.TryParse(PersonalVersion.Daten("Faktor§3"), out decValue);
-				steuerdaten.Lohnsteuerfaktor = decValue;
+				lohnsteuerfaktor = 0;
+				decimal.TryParse(PersonalVersion.Daten("Faktor§3"), out lohnsteuerfaktor);
+				steuerdaten.Lohnsteuerfaktor = lohnsteuerfaktor;
 			}
 			steuerdaten.LohnsteuerfaktorSpecified = hasFaktor;
 
