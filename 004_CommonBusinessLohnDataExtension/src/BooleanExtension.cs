@@ -51,21 +51,21 @@ namespace Common.Business.Lohn.Data.Extension
             }
 
 
-            string[] valueArray = new[] { "1", "y", "yes", "j", "ja", "true" };
-            string[] valueNullArray = new[] { "0", "n", "no", "n", "nein", "false" };
-            if (valueArray.Contains(value.ToLower()))
+            string[] trueValueArray = new[] { "1", "y", "yes", "j", "ja", "true" };
+            string[] falseValueArray = new[] { "0", "n", "no", "n", "nein", "false" };
+            if (trueValueArray.Contains(value.ToLower()))
             {
                 specified = true;
                 return true;
             }
 
-            if (valueNullArray.Contains(value.ToLower()))
+            if (falseValueArray.Contains(value.ToLower()))
             {
                 specified = true;
                 return false;
             }
 
-            throw new InvalidCastException(string.Format("Only the following strings are supported for converting to 'boolean': {0} and {1}", string.Join(",", valueArray), string.Join(",", valueNullArray)));
+            throw new InvalidCastException(string.Format("Only the following strings are supported for converting to 'boolean': {0} and {1}", string.Join(",", trueValueArray), string.Join(",", falseValueArray)));
         }
 
 
