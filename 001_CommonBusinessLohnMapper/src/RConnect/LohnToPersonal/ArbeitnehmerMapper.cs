@@ -111,11 +111,11 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
         {
             return new BankverbindungCType()
             {
-                Bankleitzahl = PersonalVersion.Daten($"{"VWLBLZ"}#{position}"),
-                Kontonummer = PersonalVersion.Daten($"{"VWLKontonummer"}#{position}"),
-                Iban = PersonalVersion.Daten($"{"VWLIBAN"}#{position}"),
-                Bic = PersonalVersion.Daten($"{"VWLBIC"}#{position}"),
-                Kontoinhaber = PersonalVersion.Daten($"{"VWLKontoinhaber"}#{position}")
+                Bankleitzahl = PersonalVersion.Daten($"VWLBLZ#{position}"),
+                Kontonummer = PersonalVersion.Daten($"VWLKontonummer#{position}"),
+                Iban = PersonalVersion.Daten($"VWLIBAN#{position}"),
+                Bic = PersonalVersion.Daten($"VWLBIC#{position}"),
+                Kontoinhaber = PersonalVersion.Daten($"VWLKontoinhaber#{position}")
             };
         }
 

@@ -40,7 +40,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
             // $GM_Bezeichnung#0
             int count;
-            int.TryParse(PersonalVersion.Daten($"{"GM_Bezeichnung"}#{0}"), out count);
+            int.TryParse(PersonalVersion.Daten("GM_Bezeichnung#0"), out count);
 
             for (int position = 1; position <= count; position++)
             {
@@ -50,10 +50,10 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
                 // $GM_Bezeichnung#n, $GM_Betrag#n, $GM_Zyklus#n
                 erfassungen.Add(new PersonalKundeMandantArbeitnehmerLohnkontoErfassung()
                 {
-                    Bezeichnung = PersonalVersion.Daten($"{"GM_Bezeichnung"}#{position}"),
-                    Betrag = PersonalVersion.Daten($"{"GM_Betrag"}#{position}").ToNullableDecimal(out betragHasValue),
+                    Bezeichnung = PersonalVersion.Daten($"GM_Bezeichnung#{position}"),
+                    Betrag = PersonalVersion.Daten($"GM_Betrag#{position}").ToNullableDecimal(out betragHasValue),
                     BetragSpecified = betragHasValue,
-                    Zyklus = PersonalVersion.Daten($"{"GM_Zyklus"}#{position}").ToEnum<Zyklus>(out zyklusHasValue),
+                    Zyklus = PersonalVersion.Daten($"GM_Zyklus#{position}").ToEnum<Zyklus>(out zyklusHasValue),
                     ZyklusSpecified = zyklusHasValue
                 });
             }

@@ -40,7 +40,7 @@ namespace Common.Business.Lohn.Mapper.RConnect.LohnToPersonal
 
             // $Lohnsatz#1
             bool betragHasValue;
-            decimal? betrag = PersonalVersion.Daten($"{"Lohnsatz"}#{1}").ToNullableDecimal(out betragHasValue);
+            decimal? betrag = PersonalVersion.Daten("Lohnsatz#1").ToNullableDecimal(out betragHasValue);
 
             if (betrag.HasValue)
             {
